@@ -32,4 +32,6 @@ namespace ELTAZA
             btnOK.Enabled = !(string.IsNullOrEmpty(textBoxPassword.Text));
         }
     }
+
+    public class FormEnterContainerPassword : FormEnterInitizalizePassword { }
 }

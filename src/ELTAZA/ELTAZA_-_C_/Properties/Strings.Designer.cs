@@ -1145,5 +1145,44 @@ namespace ELTAZA.Properties
                 return ResourceManager.GetString("Yes", resourceCulture);
             }
         }
+            internal static string OK
+        {
+            get
+            {
+                return ResourceManager.GetString("OK", resourceCulture);
+            }
+        }
+
+        internal static string Cancel
+        {
+            get
+            {
+                return ResourceManager.GetString("Cancel", resourceCulture);
+            }
+        }
+
+        internal static string Close
+        {
+            get
+            {
+                return ResourceManager.GetString("Close", resourceCulture);
+            }
+        }
+
+        internal static string Password
+        {
+            get
+            {
+                return ResourceManager.GetString("Password", resourceCulture);
+            }
+        }
+
+        internal static string ConfirmPassword
+        {
+            get
+            {
+                return ResourceManager.GetString("ConfirmPassword", resourceCulture);
+            }
+        }
     }
 }

@@ -5,8 +5,6 @@ using System.Reflection;
 using System.Drawing;                               // colors, font handling
 using System.Windows.Forms;                         // GUI controls
 // use aliases for the following namespaces:
-using SCTL = SCTLSd78x;                             // abstraction class for SCTL (DLL interface of SCT)
-using Utilities = SafeTechUtilities;
 
 namespace ELTAZA
 {

@@ -9,11 +9,8 @@ using System.Windows.Forms;
 
 using ASM7CMIF;
 using ASM7SCTL;
-using ASM7SrvClt;
 using SCTL;
 using SCTLParamView;
-using SCTLParamDefinition;
-using ELTAZA.VisualStyles;
 
 
 namespace ELTAZA
