@@ -50,5 +50,13 @@ namespace SCTL
                 copy.m_Parameters[i] = m_Parameters[i].Copy();
             return copy;
         }
+
+        /// <summary>Copies every value of <paramref name="tSource"/> into this project.</summary>
+        public void Copy(ProjectDataSet tSource)
+        {
+            ProjectDataSet tCopy = tSource.Copy();
+            foreach (System.Reflection.FieldInfo tField in typeof(ProjectDataSet).GetFields())
+                tField.SetValue(this, tField.GetValue(tCopy));
+        }
     }
 }

@@ -8,7 +8,6 @@ namespace ELTAZA
 {
     public partial class MotorEncoderParam : UserControl
     {
-        public static bool s_bReloadData = false;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -655,5 +654,227 @@ namespace ELTAZA
             CenterTextLabelPosition(groupBoxPosUnits, labelPosUnits);
             CenterTextLabelPosition(groupBoxVelUnits, labelVelUnits);
         }
+
+        #region application, motor, external encoder and user unit selection
+
+        private void radioButtonRotaryApp_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (!((RadioButton)sender).Checked)
+                return;
+            ResetUserUnitMode();
+            radioButtonRotaryMotor.Checked = false;
+            radioButtonLinearMotor.Checked = false;
+            rotaryMotor = false;
+            linearMotor = false;
+            ResetExternalEncoderSelection();
+            resetAllControlElelements();
+            clearGraphics();
+            groupBoxMotorMaxSpeed.Enabled = false;
+            groupBoxMotorSelection.Enabled = radioButtonLinearApp.Checked;
+            if (radioButtonRotaryApp.Checked)
+            {
+                radioButtonRotaryMotor.Checked = true; // a rotary application has a rotary motor
+            }
+        }
+
+        private void radioButtonRotaryMotor_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (!((RadioButton)sender).Checked)
+                return;
+            rotaryMotor = radioButtonRotaryMotor.Checked;
+            linearMotor = radioButtonLinearMotor.Checked;
+            ResetUserUnitMode();
+            ResetExternalEncoderSelection();
+            clearGraphics();
+            FillEncoderComboBox(comboBoxMotorEncType, rotaryMotor ? Utilities.eEncoderGroup.eRotaryMotor : Utilities.eEncoderGroup.eLinearMotor);
+            groupBoxMotorEncType.Text = rotaryMotor ? ASM7Strings.MotorEncoderType : ASM7Strings.MotorEncoderInterfaceNSerialConverterType;
+            groupBoxMotorEncType.Visible = true;
+            radioButtonMotorDirFwd.Checked = false;
+            radioButtonMotorDirRev.Checked = false;
+            groupBoxMotorDir.Visible = true;
+            groupBoxMotorMaxSpeed.Text = rotaryMotor ? ASM7Strings.MotorMaximumSpeedRpm1 : ASM7Strings.MotorMaximumSpeedMmS1;
+            groupBoxMotorMaxSpeed.Enabled = true;
+            textBoxMotorMaxSpeed.Clear();
+            textBoxScalePitchSIL2.Clear();
+            groupBoxEncoderScalePitchSIL2.Visible = linearMotor;
+            rbMotorEncUsageIncr.Checked = false;
+            rbMotorEncUsageAbsSingleTurn.Checked = false;
+            rbMotorEncUsageAbsMultiTurn.Checked = false;
+            groupBoxMotorEncUsage.Visible = false;
+            groupBoxMultiturn.Visible = false;
+            radioButtonSIL3andFC.Enabled = rotaryMotor;
+            SetCheckAndCommitButtonState();
+        }
+
+        private void radioButtonNone_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (!radioButtonNone.Checked)
+                return;
+            extEncoder = false;
+            comboBoxEncoderTypeSIL3.SelectedIndex = -1;
+            ShowExternalEncoderInputs(false);
+            comboBoxEncoderTypeSIL3_SelectedIndexChanged(sender, e);
+            SetCheckAndCommitButtonState();
+        }
+
+        /// <summary>
+        /// SIL3 only or SIL3 and fully closed: both use the same external encoder inputs
+        /// </summary>
+        private void radioButtonSIL3andFC_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (!((RadioButton)sender).Checked)
+                return;
+            if (!extEncoder)
+            {
+                FillEncoderComboBox(comboBoxEncoderTypeSIL3, radioButtonRotaryApp.Checked ? Utilities.eEncoderGroup.eRotaryExternal : Utilities.eEncoderGroup.eLinearExternal);
+                radioButtonEncDirEqSIL3.Checked = false;
+                radioButtonEncDirRevSIL3.Checked = false;
+                textBoxScalePitchSIL3.Clear();
+                extEncoder = true;
+            }
+            labelEncScuType.Text = radioButtonRotaryApp.Checked ? ASM7Strings.EncoderType : ASM7Strings.SerialConverterType;
+            ShowExternalEncoderInputs(true);
+            comboBoxEncoderTypeSIL3_SelectedIndexChanged(sender, e);
+            SetCheckAndCommitButtonState();
+        }
+
+        private void comboBoxPosUnits_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            labelBSLunits.Text = (GetPositionUnit() == "mm") ? "mm" : "µm";
+            SetEncoderDeviationGroupText();
+            SetCheckAndCommitButtonState();
+        }
+
+        /// <summary>
+        /// user units from the graphic: shows the gear boxes, linear feed and units that CheckAndCommit derives the user units from
+        /// </summary>
+        private void buttonGenerateGraphic_Click(object sender, System.EventArgs e)
+        {
+            newASD.resetApplySuccess(false);
+            bool bRotaryApp = radioButtonRotaryApp.Checked;
+            groupBoxPosUnits.Visible = true;
+            groupBoxVelUnits.Visible = true;
+            comboBoxPosUnits.Visible = !bRotaryApp && radioButtonNone.Checked;
+            labelPosUnits.Text = bRotaryApp ? ASM7Strings.Degree : ASM7Strings.MicronUm;
+            labelPosUnits.Visible = !comboBoxPosUnits.Visible;
+            comboBoxVelUnits.Visible = bRotaryApp;
+            labelVelUnits.Text = "mm/s";
+            labelVelUnits.Visible = !bRotaryApp;
+            CenterTextLabelPosition(groupBoxPosUnits, labelPosUnits);
+            CenterTextLabelPosition(groupBoxVelUnits, labelVelUnits);
+
+            foreach (Control tCtrl in new Control[] { labelGBSIL2, labelSIL2input, labelSIL2output, textBoxGBSIL2input, textBoxGBSIL2output })
+                tCtrl.Visible = radioButtonRotaryMotor.Checked;
+            foreach (Control tCtrl in new Control[] { labelGBSIL3, labelSIL3input, labelSIL3output, textBoxGBSIL3input, textBoxGBSIL3output })
+                tCtrl.Visible = bRotaryApp && extEncoder;
+            groupBoxBSL.Visible = !bRotaryApp && radioButtonRotaryMotor.Checked;
+            labelBSLunits.Text = (GetPositionUnit() == "mm") ? "mm" : "µm";
+
+            if (!m_bPanel1PaintEventAdded)
+            {
+                panel1.Paint += new PaintEventHandler(panel1_Paint);
+                m_bPanel1PaintEventAdded = true;
+            }
+            if (!m_bPanel2PaintEventAdded)
+            {
+                panel2.Paint += new PaintEventHandler(panel2_Paint);
+                m_bPanel2PaintEventAdded = true;
+            }
+            panel1.Visible = true;
+            panel2.Visible = extEncoder;
+            panel1.Invalidate();
+            panel2.Invalidate();
+            SetEncoderDeviationGroupText();
+            SetCheckAndCommitButtonState();
+        }
+
+        /// <summary>
+        /// user units from the advanced settings: numerators, denominators and unit texts entered directly
+        /// </summary>
+        private void buttonAdvancedSettings_Click(object sender, System.EventArgs e)
+        {
+            newASD.Text = buttonAdvancedSettings.Text;
+            newASD.Initialize();
+            newASD.ShowDialog(this);
+            buttonAdvancedSettings.Checked = newASD.wasASDApplySuccessful();
+            if (buttonAdvancedSettings.Checked)
+            {
+                clearGraphics();
+            }
+            SetCheckAndCommitButtonState();
+        }
+
+        private void ResetUserUnitMode()
+        {
+            newASD.resetApplySuccess(false);
+            buttonAdvancedSettings.Checked = false;
+            buttonGenerateGraphic.Checked = false;
+            buttonAdvancedSettings.Enabled = false;
+            buttonGenerateGraphic.Enabled = false;
+        }
+
+        private void ResetExternalEncoderSelection()
+        {
+            radioButtonNone.Checked = false;
+            radioButtonSIL3andFC.Checked = false;
+            radioButtonSIL3Only.Checked = false;
+            extEncoder = false;
+            groupBoxExternalEncoder.Enabled = false;
+            ShowExternalEncoderInputs(false);
+        }
+
+        private void ShowExternalEncoderInputs(bool bShow)
+        {
+            comboBoxEncoderTypeSIL3.Visible = bShow;
+            labelEncScuType.Visible = bShow;
+            picSerConvType.Visible = bShow;
+            groupBoxExtEncDir.Visible = bShow;
+            groupBoxEncoderScalePitchSIL3.Visible = bShow && radioButtonLinearApp.Checked;
+        }
+
+        private static void FillEncoderComboBox(ComboBox tComboBox, Utilities.eEncoderGroup eEncGroup)
+        {
+            tComboBox.SelectedIndex = -1;
+            tComboBox.Items.Clear();
+            List<Utilities.MotorEncEntry> encList = FormMainDialogYA.GetEncoderList(eEncGroup);
+            if (encList != null)
+            {
+                foreach (Utilities.MotorEncEntry encEntry in encList)
+                {
+                    tComboBox.Items.Add(encEntry.Name);
+                }
+            }
+        }
+
+        private string GetPositionUnit()
+        {
+            string strPosUnit = "", strVelUnit = "";
+            ushort usRotaryFactor = 0;
+            uint uiLinearFactor = 0;
+            float fDivisor = 0;
+            Utilities.eEncoderGroup eEncGroup = Utilities.eEncoderGroup.eRotaryMotor;
+            GetApplicationSetup(ref strPosUnit, ref strVelUnit, ref usRotaryFactor, ref uiLinearFactor, ref fDivisor, ref eEncGroup);
+            return strPosUnit;
+        }
+
+        /// <summary>
+        /// the encoder deviation is given in position user units: from the advanced settings, from the graphic or, while none is set, in increments
+        /// </summary>
+        private void SetEncoderDeviationGroupText()
+        {
+            string strUnit = ASM7Strings.Increments;
+            if (buttonAdvancedSettings.Checked && newASD.wasASDApplySuccessful())
+            {
+                strUnit = (EltaZameter.Pc008A[1] + EltaZameter.Pc008B[1] + EltaZameter.Pc008C[1] + EltaZameter.Pc008D[1]).Trim();
+            }
+            else if (buttonGenerateGraphic.Checked && GetPositionUnit() != "")
+            {
+                strUnit = GetPositionUnit();
+            }
+            groupBoxEncDev.Text = ASM7Strings.EncoderDeviation + " [" + strUnit + "]";
+            groupBoxEncDevWindow.Text = ASM7Strings.EncoderDeviationWindow + " [ms]";
+        }
+
+        #endregion
     }
 }

@@ -185,7 +185,6 @@ namespace ELTAZA
         private System.Windows.Forms.PictureBox picEncDevWnd;
         private System.Windows.Forms.TextBox textBoxEncDevWindow;
 
-        public static bool s_bReloadData = false;
 
 
         #endregion members

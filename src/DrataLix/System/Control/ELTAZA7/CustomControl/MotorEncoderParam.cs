@@ -1,7 +1,7 @@
 using System.Text;
 using System.Windows.Forms;
-using CYRETIX7CMIF;
-using CYRETIX7SCTL;
+using ASM7CMIF;
+using ASM7SCTL;
 
 using SCTL;
 namespace ELTAZA

@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ELTAZA;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// The main window set up the way the start sets it up after the tool activation:
+/// its Load step runs (settings, SCTL, device tree, encoder and help files); Shown (the activation) does not.
+/// </summary>
+public sealed class MainForm : IDisposable
+{
+    public readonly FormMainDialogYA Form;
+
+    public MainForm()
+    {
+        Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+        Form = new FormMainDialogYA();
+        Call("FormMainDialog_Load", null, EventArgs.Empty);
+    }
+
+    public object Call(string strMethod, params object[] args)
+    {
+        MethodInfo method = typeof(FormMainDialogYA).GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+        return method.Invoke(Form, args);
+    }
+
+    public T Get<T>(string strField)
+    {
+        return (T)typeof(FormMainDialogYA).GetField(strField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+    }
+
+    /// <summary>Runs <paramref name="action"/> on every modal dialog the code opens while <paramref name="body"/> runs.</summary>
+    public static void WithDialogs(Action<Form> action, Action body)
+    {
+        EventHandler idle = (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f.Modal && f.Visible)
+                {
+                    action(f);
+                    break;
+                }
+            }
+        };
+        Application.Idle += idle;
+        try { body(); }
+        finally { Application.Idle -= idle; }
+    }
+
+    /// <summary>Ends the window the way closing it does.</summary>
+    public void Dispose()
+    {
+        Call("MainDialog_FormClosed", null, null);
+        Form.Dispose();
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ELTAZA;
+using SCTL;
+using Xunit;
+
+public class SlotTests
+{
+    private readonly Dictionary<string, string> m_dicCommitted = new Dictionary<string, string>();
+
+    /// <summary>General device panel of a new project; its commit function records what is committed.</summary>
+    private GeneralDeviceParam NewDevice(string strModule, params ParameterType[] atParams)
+    {
+        EltaZameter.Initialize();
+        ModuleDescription tDesc = new ModuleDescription { ModulName = strModule, Parameters = atParams };
+        GeneralDeviceParam tDevice = new GeneralDeviceParam(tDesc, new ProjectDataSet(), null);
+        tDevice.SetCommitParamValueFunc((strName, strValue, strFormula) => { m_dicCommitted[strName] = strValue; return true; });
+        return tDevice;
+    }
+
+    private static T Find<T>(Control tOwner, string strName) where T : Control
+    {
+        return (T)tOwner.Controls.Find(strName, true)[0];
+    }
+
+    private static void SelectInput(Control tSlot, string strCombo, int iCode)
+    {
+        ComboBox tCombo = Find<ComboBox>(tSlot, strCombo);
+        tCombo.SelectedItem = tCombo.Items.Cast<DataEntry>().First(e => e.SelectedDezValue == iCode.ToString());
+    }
+
+    /// <summary>Runs a check, closing the message boxes it shows; true if the check refused.</summary>
+    private static bool Refused(Func<bool> check)
+    {
+        bool bResult = true;
+        MainForm.WithDialogs(dlg => dlg.Close(), () => bResult = check());
+        return !bResult;
+    }
+
+    [Fact]
+    public void StoOnASafeInputCommitsItsConfigurationAndIsTheSelectedFunction()
+    {
+        GeneralDeviceParam tDevice = NewDevice("SGD7S-OSB02A");
+        IOPortTemplate tPorts = new IOPortTemplate(tDevice);
+        EltaZameter.Pc00C0[1] = "1";   // port A: digital input
+        tPorts.IOPortTemplateLoad();
+        SlotTemplate tSlot = new SlotTemplate(tDevice, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Input"), 1);
+
+        Find<ComboBox>(tSlot, "comboBoxSafetyFunction").SelectedIndex = 1;   // STO
+        SelectInput(tSlot, "comboBoxActivation", 1);                          // safe port A
+
+        Assert.True(tSlot.CheckAndCommit());
+        Assert.Equal(13, m_dicCommitted.Count);
+        Assert.Equal("1", m_dicCommitted[EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTA][0]]);
+        Assert.Equal("1", m_dicCommitted[EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTB][0]]);
+        Assert.Equal(1, SlotTemplate.GetSelectedSafetyFunction(1));
+        Assert.NotNull(Find<PictureBox>(tSlot, "pictureBoxDiagram").Image);
+    }
+
+    [Fact]
+    public void SlsSpeedLimitOutOfTheModuleRangeIsRefused()
+    {
+        GeneralDeviceParam tDevice = NewDevice("SGD7S-OSB01A", new ParameterType { ParamIdent = 0x0392, ParamMinValue = 1, ParamMaxValue = 5000 });
+        SlotTemplate tSlot = new SlotTemplate(tDevice, "Input", 2);
+        Find<ComboBox>(tSlot, "comboBoxSafetyFunction").SelectedIndex = 7;   // SLS
+        SelectInput(tSlot, "comboBoxActivation", 7);                          // always active
+        Find<TextBox>(tSlot, "textBoxS1").Text = "6000";
+
+        Assert.True(Refused(tSlot.CheckAndCommit));
+        Assert.Empty(m_dicCommitted);
+    }
+
+    [Fact]
+    public void SlpWithoutShpInAnotherSlotIsRefusedByThePlausibilityCheck()
+    {
+        GeneralDeviceParam tDevice = NewDevice("SGD7S-OSB01A");
+        SlotTemplate tSlot = new SlotTemplate(tDevice, "Input", 3);
+        Find<ComboBox>(tSlot, "comboBoxSafetyFunction").SelectedIndex = 12;  // SLP
+        SelectInput(tSlot, "comboBoxActivation", 7);
+        Find<TextBox>(tSlot, "textBoxP1").Text = "10";
+        Find<TextBox>(tSlot, "textBoxP2").Text = "100";
+        Find<TextBox>(tSlot, "textBoxP3").Text = "20";
+        Assert.True(tSlot.CheckAndCommit());
+
+        Assert.True(Refused(tDevice.DoPlausibilityCheck));
+    }
+
+    [Fact]
+    public void PortFilterAndDiscrepancyTimesOutOfRangeAreRefused()
+    {
+        GeneralDeviceParam tDevice = NewDevice("SGD7S-OSB02A");
+        foreach (string[] astrParam in IOPortTemplate.GetUserInputValues())
+            astrParam[1] = "0";
+        EltaZameter.Pc00C0[1] = "1";
+        EltaZameter.Pc00C1[1] = "101";
+        IOPortTemplate tPorts = new IOPortTemplate(tDevice);
+        tPorts.IOPortTemplateLoad();
+        Assert.True(Refused(tPorts.CheckAndCommit));
+
+        Find<TextBox>(tPorts, "textBoxFilterA").Text = "5";
+        Find<TextBox>(tPorts, "textBoxDiscrepancyA").Text = "1001";
+        Assert.True(Refused(tPorts.CheckAndCommit));
+        Assert.Empty(m_dicCommitted);
+    }
+}
