@@ -349,6 +349,7 @@ namespace ELTAZA
         }
 
         public void downloadBinary_Click(object sender, EventArgs e) {
+            tsbDownloadCMIF_Click(sender, e);
         }
 
 #endregion
