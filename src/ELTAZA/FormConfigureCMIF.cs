@@ -105,6 +105,10 @@ namespace ELTAZA
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            decimal dValue;
+            // Mono's NumericUpDown can leave a typed number unparsed when the focus moves by mouse
+            foreach (NumericUpDown num in Controls.OfType<NumericUpDown>())
+                if (decimal.TryParse(num.Text, out dValue)) num.Value = Math.Max(num.Minimum, Math.Min(num.Maximum, dValue));
             IPAddress tAddr;
             if (!IPAddress.TryParse(textBoxIpAddr.Text.Trim(), out tAddr))
             {

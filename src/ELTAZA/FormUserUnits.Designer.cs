@@ -48,7 +48,7 @@ namespace ELTAZA
             this.tlpUserUnits.Dock = System.Windows.Forms.DockStyle.Top;
             this.tlpUserUnits.Name = "tlpUserUnits";
             this.tlpUserUnits.Padding = new System.Windows.Forms.Padding(6);
-            this.tlpUserUnits.RowCount = 9;
+            this.tlpUserUnits.RowCount = 10;
             string[] astrUnit = { Properties.ASM7Strings.PositionUserUnits, Properties.ASM7Strings.VelocityUserUnits, Properties.ASM7Strings.AccelerationUserUnits };
             string[] astrNumDen = {
                 Properties.ASM7Strings.Encoder1NumeratorPosition, Properties.ASM7Strings.Encoder1DenominatorPosition,
@@ -69,6 +69,11 @@ namespace ELTAZA
                 this.m_atlNumDen[i] = NewLabel(astrNumDen[i], iColumn, iRow);
                 this.m_atbNumDen[i] = NewTextBox("textBoxNumDen" + i, 10, iColumn + 1, iRow);
             }
+            for (int i = 0; i < 9; i++)
+            {
+                this.tlpUserUnits.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            }
+            this.tlpUserUnits.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // flpButtons
             // 
@@ -97,7 +102,7 @@ namespace ELTAZA
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.buttonCancel;
-            this.ClientSize = new System.Drawing.Size(640, 330);
+            this.ClientSize = new System.Drawing.Size(700, 280);
             this.Controls.Add(this.tlpUserUnits);
             this.Controls.Add(this.flpButtons);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -128,7 +133,7 @@ namespace ELTAZA
             System.Windows.Forms.TextBox tTextBox = new System.Windows.Forms.TextBox();
             tTextBox.MaxLength = iMaxLength;
             tTextBox.Name = strName;
-            tTextBox.Size = new System.Drawing.Size(110, 20);
+            tTextBox.Size = new System.Drawing.Size(100, 20);
             this.tlpUserUnits.Controls.Add(tTextBox, iColumn, iRow);
             return tTextBox;
         }

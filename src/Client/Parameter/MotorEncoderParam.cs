@@ -638,6 +638,8 @@ namespace ELTAZA
 
         private void CenterTextLabelPosition(GroupBox tBox, Label tLabel)
         {
+            if (!tLabel.Visible)
+                return; // no handle for a hidden label: Mono would create it outside its group box
             using (Graphics graphics = tLabel.CreateGraphics())
             {
                 SizeF strSize = graphics.MeasureString(tLabel.Text, tLabel.Font);
@@ -796,10 +798,15 @@ namespace ELTAZA
             newASD.Text = buttonAdvancedSettings.Text;
             newASD.Initialize();
             newASD.ShowDialog(this);
-            buttonAdvancedSettings.Checked = newASD.wasASDApplySuccessful();
-            if (buttonAdvancedSettings.Checked)
+            if (newASD.wasASDApplySuccessful())
             {
+                buttonAdvancedSettings.Checked = true;
                 clearGraphics();
+            }
+            else
+            {
+                buttonGenerateGraphic.Checked = true;
+                buttonGenerateGraphic_Click(null, null);
             }
             SetCheckAndCommitButtonState();
         }

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using ELTAZA;
+using SCTL;
+using Xunit;
+
+/// <summary>Motor and encoder panel and the user unit advanced settings, behind the started main window (encoder file loaded).</summary>
+public class MotorEncoderTests : IDisposable
+{
+    private readonly MainForm m_tMain = new MainForm();
+    private readonly MotorEncoderParam m_tPanel;
+
+    public MotorEncoderTests()
+    {
+        EltaZameter.Initialize();
+        m_tPanel = new MotorEncoderParam(new GeneralDeviceParam(new ModuleDescription { ModulName = "SGD7S-OSB01A" }, new ProjectDataSet(), null));
+    }
+
+    public void Dispose()
+    {
+        m_tPanel.Dispose();
+        m_tMain.Dispose();
+    }
+
+    private T Find<T>(Control tOwner, string strName) where T : Control
+    {
+        return (T)tOwner.Controls.Find(strName, true)[0];
+    }
+
+    private void Check(string strRadioButton)
+    {
+        Find<RadioButton>(m_tPanel, strRadioButton).Checked = true;
+    }
+
+    private object Call(string strMethod, params object[] args)
+    {
+        return typeof(MotorEncoderParam).GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_tPanel, args);
+    }
+
+    [Theory]
+    [InlineData("radioButtonRotaryMotor", "3000", "259")]   // mantissa 3, exponent 1: 3 * 10^(1 + 2) rpm
+    [InlineData("radioButtonLinearMotor", "2500", "25")]    // mantissa 25, exponent 0: 25 * 10^0 * 100 mm/s
+    public void MotorMaxSpeedIsEncodedAsMantissaAndExponentAndDecodedBack(string strMotor, string strSpeed, string strEncoded)
+    {
+        Check("radioButtonLinearApp");
+        Check(strMotor);
+        TextBox tSpeed = Find<TextBox>(m_tPanel, "textBoxMotorMaxSpeed");
+        tSpeed.Text = strSpeed;
+
+        object[] args = { "" };
+        Assert.True((bool)Call("EncodeMotorMaxSpeed", args));
+        Assert.Equal(strEncoded, args[0]);
+
+        EltaZameter.Pc0062[1] = (string)args[0];
+        tSpeed.Text = "";
+        Assert.True((bool)Call("DecodeMotorMaxSpeed"));
+        Assert.Equal(strSpeed, tSpeed.Text);
+    }
+
+    [Fact]
+    public void ScalePitchBelowItsRangeIsRefusedAndNothingIsTaken()
+    {
+        Check("radioButtonLinearApp");
+        Check("radioButtonLinearMotor");
+        Find<ComboBox>(m_tPanel, "comboBoxMotorEncType").SelectedIndex = 0;
+        Check("radioButtonMotorDirFwd");
+        Find<TextBox>(m_tPanel, "textBoxMotorMaxSpeed").Text = "2500";
+        Check("radioButtonNone");
+        Find<ComboBox>(m_tPanel, "comboBoxPosUnits").SelectedIndex = 1;   // mm: scale pitch 100 ... 1e6 x 0.01 um
+        Find<TextBox>(m_tPanel, "textBoxScalePitchSIL2").Text = "50";
+
+        List<string> lstMessages = new List<string>();
+        bool bAccepted = true;
+        MainForm.WithDialogs(dlg => { lstMessages.Add(dlg.Text); dlg.Close(); }, () => bAccepted = m_tPanel.CheckAndCommit());
+
+        Assert.False(bAccepted);
+        Assert.Equal(new[] { "Data Out of Range!" }, lstMessages);
+        Assert.Equal("", EltaZameter.Pc0050[2]);
+    }
+
+    [Fact]
+    public void AdvancedSettingsWriteNumeratorsDenominatorsAndUnitTextsIntoTheParameters()
+    {
+        using (FormUserUnits tForm = new FormUserUnits())
+        {
+            tForm.Initialize();
+            Find<TextBox>(tForm, "textBoxNumDen0").Text = "2097152";   // encoder 1 numerator (position)
+            Find<TextBox>(tForm, "textBoxNumDen1").Text = "360";       // encoder 1 denominator (position)
+            Find<TextBox>(tForm, "textBoxUnit0").Text = "deg";         // position user unit
+
+            Assert.True(tForm.ApplyUserUnits());
+
+            Assert.True(tForm.wasASDApplySuccessful());
+            Assert.Equal(new[] { "2097152", "360", "1" }, new[] { EltaZameter.Pc0072[1], EltaZameter.Pc0074[1], EltaZameter.Pc0076[1] });
+            Assert.Equal(new[] { "de", "g ", "  ", "  " }, new[] { EltaZameter.Pc008A[1], EltaZameter.Pc008B[1], EltaZameter.Pc008C[1], EltaZameter.Pc008D[1] });
+        }
+    }
+}
