@@ -4,34 +4,39 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using ASM7CMIF;
 using ELTAZA;
+using SCTL;
 using Utilities;
 using Xunit;
 
 /// <summary>
 /// Drives FormDownloadCMIF through its own button handlers (by reflection) against the module stand-in;
-/// its modal dialogs are answered by MainForm.WithDialogs: password dialogs get m_strPassword, message boxes are closed.
-/// A container is put into the dialog as its file loading leaves it (m_bySafeContainer, m_strSerialNumber).
+/// its modal dialogs are answered by <see cref="Answer"/>: file dialogs get m_strFile, text boxes m_strPassword,
+/// message boxes are closed. A container is put into the dialog as its file loading leaves it (m_bySafeContainer, m_strSerialNumber),
+/// or exported by the main window and loaded through the dialog.
 /// </summary>
 public class CmifTests : IDisposable
 {
-    private const string Serial = "D7S0000000000AB", OtherSerial = "D7S0000000000ZZ";
+    private const string Serial = "D7S0000000000AB", OtherSerial = "D7S0000000000ZZ", Password = "secret123";
     private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-    private readonly FormDownloadCMIF m_Form;
+    private FormDownloadCMIF m_Form;
     private readonly string m_strOut = Path.Combine(Path.GetTempPath(), "CmifTests");
     private readonly List<string> m_lstMessages = new List<string>();
-    private string m_strPassword = "secret1";
+    private string m_strPassword = Password, m_strFile;
 
     public CmifTests()
     {
         Environment.SetEnvironmentVariable(iCMIF.SerialNumberVariable, Serial);
         Directory.CreateDirectory(m_strOut);
+        File.Delete(Path.Combine(m_strOut, "CmifPortSettings.ini"));
         IniFile ini = new IniFile(Path.Combine(m_strOut, "none.ini"));
         SCTL.iSCTL sctl = null;
         m_Form = new FormDownloadCMIF(m_strOut, ref ini, ref sctl);
         Click("btnCmifConnect");
+        while (CLogger.dequeNextMessage() != null) { }
     }
 
     public void Dispose()
@@ -39,9 +44,10 @@ public class CmifTests : IDisposable
         m_Form.Dispose();
     }
 
-    private T Field<T>(string name)
+    private T Field<T>(string name, object form = null)
     {
-        return (T)typeof(FormDownloadCMIF).GetField(name, Any).GetValue(m_Form);
+        form = form ?? m_Form;
+        return (T)form.GetType().GetField(name, Any).GetValue(form);
     }
 
     private void Click(string button)
@@ -49,17 +55,31 @@ public class CmifTests : IDisposable
         MainForm.WithDialogs(Answer, () => typeof(FormDownloadCMIF).GetMethod(button + "_Click", Any).Invoke(m_Form, new object[] { null, EventArgs.Empty }));
     }
 
-    private void Answer(Form dlg)
+    private void Answer(Form shown)
     {
-        TextBox box = All(dlg).OfType<TextBox>().FirstOrDefault();
-        if (box == null)
+        Form dlg = Application.OpenForms.Cast<Form>().Last(f => f.Modal && f.Visible);
+        List<Control> all = All(dlg).ToList();
+        ComboBox fileName = all.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+        Button button;
+        if (fileName != null)
+        {
+            fileName.Text = m_strFile;
+            button = all.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
+        }
+        else if (all.OfType<TextBox>().Any())
+        {
+            all.OfType<TextBox>().ToList().ForEach(t => t.Text = m_strPassword);
+            button = all.OfType<Button>().First(b => b.DialogResult == DialogResult.OK);
+        }
+        else
         {
             m_lstMessages.Add(dlg.Text);
-            dlg.Close();
-            return;
+            button = all.OfType<Button>().FirstOrDefault(b => b.Text == "No");
         }
-        box.Text = m_strPassword;
-        All(dlg).OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
+        if (button != null)
+            button.PerformClick();
+        else
+            dlg.Close();
     }
 
     private static IEnumerable<Control> All(Control parent)
@@ -91,6 +111,77 @@ public class CmifTests : IDisposable
         return container;
     }
 
+    /// <summary>Exports a container of a project with every visible parameter committed, as the main window does.</summary>
+    private string Export(MainForm main)
+    {
+        TreeNode module = main.Get<TreeView>("treeViewDevices").Nodes[0].Nodes[0].Nodes[1];
+        module.Checked = true;
+        main.Call("treeViewDevices_AfterCheck", null, new TreeViewEventArgs(module, TreeViewAction.ByMouse));
+        main.Call("CreateNewSctlProject", "CMIF test");
+        main.Call("SetSerialNumber", OtherSerial);
+        main.Get<ToolStripMenuItem>("expertToolStripMenuItem").Checked = true;
+        MainForm.WithDialogs(Answer, () => main.Call("expertToolStripMenuItem_Click", null, EventArgs.Empty));
+        foreach (ParameterType p in main.Get<ModuleDescription>("m_tModuleDesc").Parameters.Where(p => p.ParamVisible && p.ParamGroupVisible))
+            main.Form.CommitParamValue(p.ParamName, p.ParamType == "String" ? p.sParamValueDefault : p.ParamValue.ToString(), "manual");
+        MainForm.WithDialogs(Answer, () => main.Call("loginSafety"));
+        m_strFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Output", "cmif.bin");
+        File.Delete(m_strFile);
+        MainForm.WithDialogs(Answer, () => main.Call("exportBinary_Click", null, EventArgs.Empty));
+        return m_strFile;
+    }
+
+    [Fact]
+    public void ExportedContainerLoadsWithItsPasswordAndIsWrittenAndSentUnderTheModulesSerialNumber()
+    {
+        using (MainForm main = new MainForm())
+        {
+            byte[] exported = File.ReadAllBytes(Export(main));
+            IniFile ini = main.Get<IniFile>("m_IniFile");
+            SCTL.iSCTL sctl = main.Get<SCTL.iSCTL>("m_SctlDll");
+            m_Form.Dispose();
+            m_Form = new FormDownloadCMIF(main.Get<string>("m_strOutputPath"), ref ini, ref sctl);
+            Click("btnLoadSafeContainer");
+            string strCrc = "0x" + BitConverter.ToUInt32(exported, exported.Length - 4).ToString("X8");
+            Assert.Contains(string.Format(ELTAZA.Properties.ASM7Strings.SerialNoX0, OtherSerial), Field<RichTextBox>("richTextBoxBinary").Text);
+            Assert.Contains(strCrc, Field<RichTextBox>("richTextBoxBinary").Text);
+
+            Field<TextBox>("textBoxSerialNumber").Text = Serial;
+            Click("btnUpdateSerialNo");
+            m_strFile = Path.Combine(m_strOut, "cmif_2.bin");
+            File.Delete(m_strFile);
+            Click("btnWriteSafeContainer");
+            byte[] written = File.ReadAllBytes(m_strFile);
+            Assert.Equal(Serial, Encoding.ASCII.GetString(written, 26, 15));
+            Assert.True(ContainerPasswordUtil.CheckPasswordInContainer(written, Password));
+            Assert.Equal(exported.Skip(60), written.Skip(60));
+
+            Click("btnCmifConnect");
+            Click("btnSendBytestream");
+            Assert.Equal(written, OnModule());
+        }
+    }
+
+    [Fact]
+    public void ConfiguredSettingsAreKeptForTheNextDialog()
+    {
+        Action<Form> configure = dlg =>
+        {
+            Field<TextBox>("textBoxIpAddr", dlg).Text = "192.168.1.20";
+            Field<NumericUpDown>("numPortNo", dlg).Text = "7";
+            Field<NumericUpDown>("numServoNo", dlg).Text = "2";
+            Field<Button>("btnOK", dlg).PerformClick();
+        };
+        MainForm.WithDialogs(configure, () => typeof(FormDownloadCMIF).GetMethod("btnConfigureCMIF_Click", Any).Invoke(m_Form, new object[] { null, EventArgs.Empty }));
+
+        IniFile ini = null;
+        SCTL.iSCTL sctl = null;
+        using (FormDownloadCMIF next = new FormDownloadCMIF(m_strOut, ref ini, ref sctl))
+        {
+            FormConfigureCMIF settings = Field<FormConfigureCMIF>("m_dlgConfigCMIF", next);
+            Assert.Equal(new object[] { "192.168.1.20", 7, (byte)2 }, new object[] { settings.GetIpAddr(), settings.GetPortNo(), settings.GetServoNo() });
+        }
+    }
+
     [Fact]
     public void WrittenContainerIsReadBackWithItsCrcAndSaved()
     {
@@ -100,11 +191,10 @@ public class CmifTests : IDisposable
 
         Assert.Equal(container, Field<byte[]>("m_abyReceivedFile"));
         Assert.Contains("0x1A2B3C4D", Field<RichTextBox>("richTextBoxBinary").Text);
-        SaveFileDialog save = Field<SaveFileDialog>("saveBinaryFileDialog");
-        save.Title = ELTAZA.Properties.ASM7Strings.SaveReceivedFile;
-        save.FileName = Path.Combine(m_strOut, "RECEIVED.bin");
-        typeof(FormDownloadCMIF).GetMethod("saveBinaryFileDialog_FileOk", Any).Invoke(m_Form, new object[] { null, new CancelEventArgs() });
-        Assert.Equal(container, File.ReadAllBytes(save.FileName));
+        m_strFile = Path.Combine(m_strOut, "RECEIVED.bin");
+        File.Delete(m_strFile);
+        Click("btnSaveReceivedFile");
+        Assert.Equal(container, File.ReadAllBytes(m_strFile));
     }
 
     [Fact]
@@ -120,16 +210,16 @@ public class CmifTests : IDisposable
     [Fact]
     public void ProtectedContainerOnTheModuleNeedsItsPassword()
     {
-        byte[] protectedContainer = Container(Serial, "secret1", 8);
+        byte[] protectedContainer = Container(Serial, Password, 8);
         Send(protectedContainer, Serial);
-        m_strPassword = "wrong12";
+        m_strPassword = "wrong123";
 
         Click("btnReadFile");
         Assert.Null(Field<byte[]>("m_abyReceivedFile"));
         Send(Container(Serial, null, 9), Serial);
         Assert.Equal(protectedContainer, OnModule());
 
-        m_strPassword = "secret1";
+        m_strPassword = Password;
         Click("btnReadFile");
         Assert.Equal(protectedContainer, Field<byte[]>("m_abyReceivedFile"));
     }
@@ -149,12 +239,13 @@ public class CmifTests : IDisposable
     }
 
     [Fact]
-    public void OperationRequestInTheWrongAccessModeIsRefusedWithItsErrorString()
+    public void AlarmClearWithAnotherSerialNumberIsRefusedWithItsErrorString()
     {
-        E_CMIF_RET eRet = Field<iCMIF>("m_CmifDll").CMIF_ExecuteOperationRequest(4174, 0x2608, 1000);
+        Field<TextBox>("textBoxSerialNumber").Text = OtherSerial;
+        Click("btnAlarmClear");
 
-        Assert.Equal(E_CMIF_RET.CMIF_ERR_ACCESS_MODE, eRet);
-        string strMessage = (string)typeof(FormDownloadCMIF).GetMethod("GetErrorString", Any).Invoke(null, new object[] { eRet, (ushort)4174 });
-        Assert.StartsWith(ELTAZA.Properties.ASM7Strings.CMIFWrongAccessMode + " (", strMessage);
+        LogMessage logged = CLogger.dequeNextMessage();
+        Assert.StartsWith(ELTAZA.Properties.ASM7Strings.ASM7ChangeAccessModeFailed + " (", logged.m_msg);
+        Assert.Equal(new[] { ELTAZA.Properties.ASM7Strings.CMIFError }, m_lstMessages);
     }
 }

@@ -117,7 +117,7 @@ namespace ASM7SCTL
                 return eRet;
             string strError = ParseValue(tParam, strValue, tItem);
             if (strError != null)
-                return Fail(E_SCTL_RET.SCTL_ERR_VALUE, "Value of {0} (0x{1:X4}) refused: {2}", strParamName, tParam.ParamIdent, strError);
+                return Fail(E_SCTL_RET.SCTL_ERR_VALUE, "Value for 0x{0:X4} refused: {1}", tParam.ParamIdent, strError);
             tItem.m_sParamFormula = strFormula ?? "";
             tItem.m_Accepted = true;
             tProject.m_CrcValuesValid[0] = false;

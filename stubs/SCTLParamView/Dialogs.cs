@@ -20,6 +20,14 @@ namespace SCTLParamView
             Text = "Parameter details";
             Size = new Size(600, 450);
             ShowInTaskbar = false;
+            StartPosition = FormStartPosition.Manual;
+            Load += (s, e) =>
+            {
+                // beside the owner, as far as the screen allows
+                Rectangle rcScreen = Screen.FromControl(owner).WorkingArea;
+                if (StartPosition == FormStartPosition.Manual)
+                    Location = new Point(Math.Max(rcScreen.Left, Math.Min(owner.Right, rcScreen.Right - Width)), owner.Top);
+            };
             Controls.Add(m_rtbText);
             Controls.Add(m_cbHide);
             FormClosing += (s, e) =>

@@ -46,6 +46,10 @@ namespace SCTLParamView
             m_cbCommit.Name = "commit_" + strName;
             m_cbCommit.AutoSize = true;
             m_cbCommit.CheckedChanged += OnCommitChanged;
+            if (ctlValue is ComboBox)
+                ((ComboBox)ctlValue).SelectedIndexChanged += OnValueEdited;
+            else if (ctlValue is TextBox)
+                ctlValue.TextChanged += OnValueEdited;
         }
 
         public string getName()
@@ -84,7 +88,26 @@ namespace SCTLParamView
             bool bOk = bChecked ? (m_fnCommit != null && m_fnCommit(m_strName, GetValueText(), m_strFormula))
                                 : (m_fnRevoke != null && m_fnRevoke(m_strName));
             SetChecked(bOk ? bChecked : !bChecked);
+            if (bOk && bChecked)
+                m_tParam.ParamModified = false;
             m_fnChanged(this, bOk);
+        }
+
+        /// <summary>An edited value that is not committed yet marks its parameter as modified and becomes its current value.</summary>
+        private void OnValueEdited(object sender, EventArgs e)
+        {
+            string strValue = GetValueText();
+            float fValue;
+            if (m_tParam.ParamType == "String")
+                m_tParam.sParamValue = strValue;
+            else if (m_tParam.ParamType == "Real" && float.TryParse(strValue, out fValue))
+                m_tParam.fParamValue = fValue;
+            else if (m_tParam.ParamType != "Real")
+            {
+                try { m_tParam.ParamValue = SCTLParamViewDll.FormMainDialog.HexDecValue2Uint(strValue); }
+                catch (Exception exc) when (exc is FormatException || exc is OverflowException) { }
+            }
+            m_tParam.ParamModified = true;
         }
     }
 

@@ -104,6 +104,7 @@ namespace ELTAZA
         {
             if (m_SafeParamViewer.showModuleParameter(tableLayoutPanelParameter, m_tModuleDesc, m_tProject, m_setGroupList, m_iShowStoredLabel, m_iShowFirstRowParamID))
             {
+                enableAcceptAllButton(true);
                 if (m_dlgParamDetails == null)
                 {
                     m_dlgParamDetails = new SCTLParamView.FormParamDetails(this);
@@ -396,6 +397,7 @@ namespace ELTAZA
                     tSCTL_ERR = m_SctlDll.SCTL_ChangeProjectName(m_tProject, strDescription);
                     if (tSCTL_ERR == SCTL.E_SCTL_RET.SCTL_OK)
                     {
+                        logMessage(Utilities.eErrorType.Information, Properties.Strings.Description + ": " + strDescription);
                         // UI update / UI akualisieren
                         UpdateProjectInfo(GetProjectFileName());
                         if (m_bParameterCustomView == true)
@@ -445,6 +447,7 @@ namespace ELTAZA
             if (GeneralDeviceParam.SetSerialNumber(m_SctlDll, strSerialNo))
             {
                 m_tProject.m_SerialNumber = strSerialNo;
+                logMessage(Utilities.eErrorType.Information, Properties.Strings.SerialNumber + ": " + strSerialNo);
                 // UI update / UI akualisieren
                 UpdateProjectInfo(GetProjectFileName());
                 if (m_bParameterCustomView == true)
@@ -865,6 +868,9 @@ namespace ELTAZA
                     }
                     else
                     {
+                        string strError = "";
+                        m_SctlDll.SCTL_GetLastErrorMessage(ref strError);
+                        logMessage(Utilities.eErrorType.Error, strError);
                         this.Enabled = true;
                         this.BringToFront();
                         this.Update();

@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ELTAZA;
+using SCTL;
+using Xunit;
+
+/// <summary>
+/// Validation, safe container export/import/removal and printing through the main window's handlers, on a project of
+/// SGD7S-OSB02A whose visible parameters are committed in expert mode. Modal dialogs are answered by <see cref="Answer"/>:
+/// text boxes get m_strPassword, file dialogs m_strFile (none: cancelled), message boxes No (else closed).
+/// </summary>
+public sealed class ContainerTests : IDisposable
+{
+    private readonly MainForm m_Main = new MainForm();
+    private readonly List<string> m_lstCaptions = new List<string>();
+    private string m_strPassword = "secret123", m_strFile = null;
+    private int m_iLogRead = 0;
+
+    public ContainerTests()
+    {
+        TreeNode module = m_Main.Get<TreeView>("treeViewDevices").Nodes[0].Nodes[0].Nodes[1];
+        module.Checked = true;
+        m_Main.Call("treeViewDevices_AfterCheck", null, new TreeViewEventArgs(module, TreeViewAction.ByMouse));
+        m_Main.Call("CreateNewSctlProject", "Container test");
+        m_Main.Call("SetSerialNumber", "D7S0000000000AB");
+        m_Main.Get<ToolStripMenuItem>("expertToolStripMenuItem").Checked = true;
+        Run("expertToolStripMenuItem_Click", null, EventArgs.Empty);
+        foreach (ParameterType p in Visible)
+            m_Main.Form.CommitParamValue(p.ParamName, p.ParamType == "String" ? p.sParamValueDefault : p.ParamValue.ToString(), "manual");
+        Run("loginSafety");
+        Log();
+    }
+
+    public void Dispose()
+    {
+        m_Main.Dispose();
+        if (m_strFile != null)
+            File.Delete(m_strFile);
+    }
+
+    private ProjectDataSet Project => m_Main.Get<ProjectDataSet>("m_tProject");
+
+    private IEnumerable<ParameterType> Visible => m_Main.Get<ModuleDescription>("m_tModuleDesc").Parameters.Where(p => p.ParamVisible && p.ParamGroupVisible);
+
+    private string[] Values => Project.m_Parameters.Select(p => p.m_ParamName + "=" + p.m_iSelectedValue + p.m_sSelectedValue).ToArray();
+
+    private object Run(string strMethod, params object[] args)
+    {
+        object ret = null;
+        MainForm.WithDialogs(Answer, () => ret = m_Main.Call(strMethod, args));
+        return ret;
+    }
+
+    private void Answer(Form dlg)
+    {
+        List<Control> lstAll = All(dlg).ToList();
+        ComboBox fileName = lstAll.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+        Button button;
+        if (fileName != null)
+        {
+            fileName.Text = m_strFile;
+            button = lstAll.OfType<Button>().FirstOrDefault(b => m_strFile != null && (b.Text == "Open" || b.Text == "Save"));
+        }
+        else if (lstAll.OfType<TextBox>().Any())
+        {
+            lstAll.OfType<TextBox>().ToList().ForEach(t => t.Text = m_strPassword);
+            button = lstAll.OfType<Button>().First(b => b.DialogResult == DialogResult.OK);
+        }
+        else
+        {
+            m_lstCaptions.Add(dlg.Text);
+            button = lstAll.OfType<Button>().FirstOrDefault(b => b.Text == "No");
+        }
+        if (button != null)
+            button.PerformClick();
+        else
+            dlg.Close();
+    }
+
+    private static IEnumerable<Control> All(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+    }
+
+    /// <summary>Log panel lines printed since the last call.</summary>
+    private string Log()
+    {
+        m_Main.Call("timerMainDlg_Tick", null, EventArgs.Empty);
+        string strLog = m_Main.Get<RichTextBox>("txtErrorMessages").Text;
+        string strNew = strLog.Substring(m_iLogRead);
+        m_iLogRead = strLog.Length;
+        return strNew;
+    }
+
+    private string Export(string strName)
+    {
+        m_strFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Output", strName);
+        File.Delete(m_strFile);
+        Run("exportBinary_Click", null, EventArgs.Empty);
+        return m_strFile;
+    }
+
+    private bool Import(string strFile, string strPassword)
+    {
+        m_strFile = strFile;
+        m_strPassword = strPassword;
+        return (bool)Run("readSafeContainerFile", Project, m_Main.Get<ModuleDescription>("m_tModuleDesc"), Project.m_ParamFileName);
+    }
+
+    [Fact]
+    public void ExportedContainerImportedAfterItsPasswordGivesTheValuesBack()
+    {
+        string[] astrExported = Values;
+        Export("roundtrip.bin");
+        m_Main.Form.CommitParamValue(Visible.First(p => p.ParamIdent == 0x009E).ParamName, "250", "manual");
+        m_Main.Form.CommitParamValue(Visible.First(p => p.ParamIdent == 0x008A).ParamName, "mm", "manual");
+        Assert.NotEqual(astrExported, Values);
+
+        Run("importSafeContainerExpertToolStripMenuItem_Click", null, EventArgs.Empty);
+
+        Assert.Equal(astrExported, Values);
+        Assert.Equal("imported file roundtrip.bin", Project.m_Description);
+        Assert.Equal("D7S0000000000AB", Project.m_SerialNumber);
+        Assert.True(m_Main.Get<bool>("m_bSafeContainerImportActive"));
+    }
+
+    [Fact]
+    public void ExportedFileEndsWithTheCrcTheValidationShows()
+    {
+        byte[] abyFile = File.ReadAllBytes(Export("crc.bin"));
+
+        uint uiCrc = BitConverter.ToUInt32(abyFile, abyFile.Length - 4);
+        Assert.Equal(Project.m_CrcValues[0], uiCrc);
+        Assert.True(Project.m_CrcValuesValid[0]);
+        Assert.Contains("0x" + uiCrc.ToString("X8"), Log());
+    }
+
+    [Fact]
+    public void ContainerWithAChangedByteFailsItsCrc()
+    {
+        string strFile = Export("changed.bin");
+        byte[] abyFile = File.ReadAllBytes(strFile);
+        abyFile[abyFile.Length - 10] ^= 1;
+        File.WriteAllBytes(strFile, abyFile);
+        string[] astrBefore = Values;
+
+        Assert.False(Import(strFile, "secret123"));
+        Assert.Contains("CRC32", Log());
+        Assert.Equal(astrBefore, Values);
+    }
+
+    [Fact]
+    public void WrongContainerPasswordIsRefused()
+    {
+        string strFile = Export("password.bin");
+        m_Main.Form.CommitParamValue(Visible.First(p => p.ParamIdent == 0x009E).ParamName, "250", "manual");
+        string[] astrBefore = Values;
+
+        Assert.False(Import(strFile, "secret124"));
+        Assert.Contains("Invalid file password", Log());
+        Assert.Equal(astrBefore, Values);
+    }
+
+    [Fact]
+    public void ValidationWithAnUncommittedVisibleParameterFailsAndNamesIt()
+    {
+        string strName = Visible.First(p => p.ParamIdent == 0x009E).ParamName;
+        m_Main.Form.RevokeParamValue(strName);
+
+        Assert.NotEqual(E_SCTL_RET.OK, (E_SCTL_RET)Run("ValidateParameterValues"));
+        Assert.False(Project.m_CrcValuesValid[0]);
+        Assert.Contains(strName, Log());
+    }
+
+    [Fact]
+    public void RemovedContainerFileIsDeletedAndLogged()
+    {
+        string strFile = Export("remove.bin");
+        Log();
+        Run("removeSafeContainerFileMenuItem_Click", null, EventArgs.Empty);
+
+        Assert.False(File.Exists(strFile));
+        Assert.Contains("remove.bin", Log());
+    }
+
+    [Fact]
+    public void PrintoutHoldsModuleProjectAndEveryParameterRow()
+    {
+        Run("tsbPrintParam_Click", null, EventArgs.Empty);
+
+        string strPrinted = Log();
+        string strFile = strPrinted.Substring(strPrinted.IndexOf("Printed to file ") + 16).Trim();
+        string strText = File.ReadAllText(strFile);
+        File.Delete(strFile);
+        string strHeader = strText.Split('\n')[0];
+        Assert.Contains("SGD7S-OSB02A", strHeader);
+        Assert.Contains("Container test", strHeader);
+        Assert.All(Visible, p => Assert.Contains("0x" + p.ParamIdent.ToString("X4") + " | " + p.ParamName, strText));
+    }
+
+    [Fact]
+    public void PrintWithoutProjectWarns()
+    {
+        m_Main.Call("closeActiveProject");
+        Run("tsbPrintParam_Click", null, EventArgs.Empty);
+
+        Assert.Equal(new[] { ELTAZA.Properties.Strings.ParameterPrinting }, m_lstCaptions);
+    }
+}
