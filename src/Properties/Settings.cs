@@ -63,7 +63,7 @@ namespace ELTAZA.Properties
             set { this["GUI_SplitterDistanceParam"] = value; }
         }
 
-        [UserScopedSetting, DefaultSettingValue("480")]
+        [UserScopedSetting, DefaultSettingValue("400")]
         public int GUI_SplitterDistanceProject
         {
             get { return (int)this["GUI_SplitterDistanceProject"]; }
