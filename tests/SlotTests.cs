@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ELTAZA;
@@ -8,16 +7,11 @@ using Xunit;
 
 public class SlotTests
 {
-    private readonly Dictionary<string, string> m_dicCommitted = new Dictionary<string, string>();
-
-    /// <summary>General device panel of a new project; its commit function records what is committed.</summary>
-    private GeneralDeviceParam NewDevice(string strModule, params ParameterType[] atParams)
+    /// <summary>General device panel of a new project.</summary>
+    private static GeneralDeviceParam NewDevice(string strModule, params ParameterType[] atParams)
     {
         EltaZameter.Initialize();
-        ModuleDescription tDesc = new ModuleDescription { ModulName = strModule, Parameters = atParams };
-        GeneralDeviceParam tDevice = new GeneralDeviceParam(tDesc, new ProjectDataSet(), null);
-        tDevice.SetCommitParamValueFunc((strName, strValue, strFormula) => { m_dicCommitted[strName] = strValue; return true; });
-        return tDevice;
+        return new GeneralDeviceParam(new ModuleDescription { ModulName = strModule, Parameters = atParams }, new ProjectDataSet(), null);
     }
 
     private static T Find<T>(Control tOwner, string strName) where T : Control
@@ -40,26 +34,6 @@ public class SlotTests
     }
 
     [Fact]
-    public void StoOnASafeInputCommitsItsConfigurationAndIsTheSelectedFunction()
-    {
-        GeneralDeviceParam tDevice = NewDevice("SGD7S-OSB02A");
-        IOPortTemplate tPorts = new IOPortTemplate(tDevice);
-        EltaZameter.Pc00C0[1] = "1";   // port A: digital input
-        tPorts.IOPortTemplateLoad();
-        SlotTemplate tSlot = new SlotTemplate(tDevice, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Input"), 1);
-
-        Find<ComboBox>(tSlot, "comboBoxSafetyFunction").SelectedIndex = 1;   // STO
-        SelectInput(tSlot, "comboBoxActivation", 1);                          // safe port A
-
-        Assert.True(tSlot.CheckAndCommit());
-        Assert.Equal(13, m_dicCommitted.Count);
-        Assert.Equal("1", m_dicCommitted[EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTA][0]]);
-        Assert.Equal("1", m_dicCommitted[EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTB][0]]);
-        Assert.Equal(1, SlotTemplate.GetSelectedSafetyFunction(1));
-        Assert.NotNull(Find<PictureBox>(tSlot, "pictureBoxDiagram").Image);
-    }
-
-    [Fact]
     public void SlsSpeedLimitOutOfTheModuleRangeIsRefused()
     {
         GeneralDeviceParam tDevice = NewDevice("SGD7S-OSB01A", new ParameterType { ParamIdent = 0x0392, ParamMinValue = 1, ParamMaxValue = 5000 });
@@ -69,7 +43,20 @@ public class SlotTests
         Find<TextBox>(tSlot, "textBoxS1").Text = "6000";
 
         Assert.True(Refused(tSlot.CheckAndCommit));
-        Assert.Empty(m_dicCommitted);
+        Assert.Equal("0", EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTE][1]);
+    }
+
+    [Fact]
+    public void ChoosingNoFunctionClearsTheInputsSoTheSlotIsTakenAsUnused()
+    {
+        SlotTemplate tSlot = new SlotTemplate(NewDevice("SGD7S-OSB01A"), "Input", 4);
+        ComboBox tFunction = Find<ComboBox>(tSlot, "comboBoxSafetyFunction");
+        tFunction.SelectedIndex = 1;                                          // STO
+        SelectInput(tSlot, "comboBoxActivation", 7);
+        tFunction.SelectedIndex = 0;
+
+        Assert.Equal(0, Find<ComboBox>(tSlot, "comboBoxActivation").SelectedIndex);
+        Assert.True(tSlot.CheckAndCommit());
     }
 
     [Fact]
@@ -102,6 +89,6 @@ public class SlotTests
         Find<TextBox>(tPorts, "textBoxFilterA").Text = "5";
         Find<TextBox>(tPorts, "textBoxDiscrepancyA").Text = "1001";
         Assert.True(Refused(tPorts.CheckAndCommit));
-        Assert.Empty(m_dicCommitted);
+        Assert.Equal("0", EltaZameter.Pc00C2[1]);
     }
 }

@@ -140,6 +140,7 @@ namespace ELTAZA
             m_tGenDevParam.PortFAnalogStatus(comboBoxPortF.SelectedIndex == CFG_ANALOG);
         }
 
+        /// <summary>Checks the inputs and takes them into EltaZameter; the confirm list of the group commits them into the project.</summary>
         public bool CheckAndCommit()
         {
             string[,] astrNames = {
@@ -189,15 +190,9 @@ namespace ELTAZA
                 }
             }
             m_tGenDevParam.PortFAnalogStatus(comboBoxPortF.SelectedIndex == CFG_ANALOG);
-
-            bool bRet = true;
-            foreach (string[] astrParam in GetUserInputValues())
-            {
-                bRet &= GeneralDeviceParam.CommitParamValue(astrParam[0], astrParam[1], "");
-            }
             // the inputs that the slots offer follow the ports
             SlotTemplate.ReloadAllSlotData();
-            return bRet;
+            return true;
         }
 
         private void EnablePortTimes(int iPort)

@@ -288,6 +288,7 @@ namespace ELTAZA
             }
         }
 
+        /// <summary>Checks the inputs and takes them into EltaZameter; the confirm list of the group commits them into the project.</summary>
         public bool CheckAndCommit()
         {
             int iFunction = Math.Max(0, comboBoxSafetyFunction.SelectedIndex);
@@ -358,12 +359,7 @@ namespace ELTAZA
             aPrm[(int)SLTparameter.PORTB][1] = uiConfig2.ToString();
             for (int i = 0; i < alValue.Length; i++)
                 aPrm[i + 2][1] = alValue[i].ToString();
-            bool bRet = true;
-            foreach (string[] astrParam in aPrm)
-            {
-                bRet &= GeneralDeviceParam.CommitParamValue(astrParam[0], astrParam[1], "");
-            }
-            return bRet;
+            return true;
         }
         #endregion
 
@@ -382,7 +378,8 @@ namespace ELTAZA
             if (!m_bLoading)
             {
                 m_bLoading = true;
-                FillInputLists(SelectedCode(comboBoxActivation), SelectedCode(comboBoxDataInput));
+                bool bNone = comboBoxSafetyFunction.SelectedIndex <= 0;
+                FillInputLists(bNone ? 0 : SelectedCode(comboBoxActivation), bNone ? 0 : SelectedCode(comboBoxDataInput));
                 m_bLoading = false;
                 UpdateFunctionView();
             }
