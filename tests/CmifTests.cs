@@ -57,35 +57,10 @@ public class CmifTests : IDisposable
 
     private void Answer(Form shown)
     {
-        Form dlg = Application.OpenForms.Cast<Form>().Last(f => f.Modal && f.Visible);
-        List<Control> all = All(dlg).ToList();
-        ComboBox fileName = all.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-        Button button;
-        if (fileName != null)
-        {
-            fileName.Text = m_strFile;
-            button = all.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
-        }
-        else if (all.OfType<TextBox>().Any())
-        {
-            all.OfType<TextBox>().ToList().ForEach(t => t.Text = m_strPassword);
-            button = all.OfType<Button>().First(b => b.DialogResult == DialogResult.OK);
-        }
-        else
-        {
-            m_lstMessages.Add(dlg.Text);
-            button = all.OfType<Button>().FirstOrDefault(b => b.Text == "No");
-        }
-        if (button != null)
-            button.PerformClick();
-        else
-            dlg.Close();
+        MainForm.Answer(Application.OpenForms.Cast<Form>().Last(f => f.Modal && f.Visible), m_strFile, m_strPassword, m_lstMessages);
     }
 
-    private static IEnumerable<Control> All(Control parent)
-    {
-        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-    }
+
 
     private static byte[] Container(string serial, string password, uint crc)
     {

@@ -56,34 +56,10 @@ public sealed class ContainerTests : IDisposable
 
     private void Answer(Form dlg)
     {
-        List<Control> lstAll = All(dlg).ToList();
-        ComboBox fileName = lstAll.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-        Button button;
-        if (fileName != null)
-        {
-            fileName.Text = m_strFile;
-            button = lstAll.OfType<Button>().FirstOrDefault(b => m_strFile != null && (b.Text == "Open" || b.Text == "Save"));
-        }
-        else if (lstAll.OfType<TextBox>().Any())
-        {
-            lstAll.OfType<TextBox>().ToList().ForEach(t => t.Text = m_strPassword);
-            button = lstAll.OfType<Button>().First(b => b.DialogResult == DialogResult.OK);
-        }
-        else
-        {
-            m_lstCaptions.Add(dlg.Text);
-            button = lstAll.OfType<Button>().FirstOrDefault(b => b.Text == "No");
-        }
-        if (button != null)
-            button.PerformClick();
-        else
-            dlg.Close();
+        MainForm.Answer(dlg, m_strFile, m_strPassword, m_lstCaptions);
     }
 
-    private static IEnumerable<Control> All(Control parent)
-    {
-        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-    }
+
 
     /// <summary>Log panel lines printed since the last call.</summary>
     private string Log()

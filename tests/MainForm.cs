@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -49,6 +51,39 @@ public sealed class MainForm : IDisposable
         Application.Idle += idle;
         try { body(); }
         finally { Application.Idle -= idle; }
+    }
+
+    public static IEnumerable<Control> All(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+    }
+
+    /// <summary>Answers a file dialog with <paramref name="strFile"/> (cancels it when null), a password dialog with
+    /// <paramref name="strPassword"/>, a message box with No (its caption goes into <paramref name="lstCaptions"/>).</summary>
+    public static void Answer(Form dlg, string strFile, string strPassword, List<string> lstCaptions)
+    {
+        List<Control> lstAll = All(dlg).ToList();
+        ComboBox fileName = lstAll.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+        Button button;
+        if (fileName != null)
+        {
+            fileName.Text = strFile;
+            button = lstAll.OfType<Button>().FirstOrDefault(b => strFile != null && (b.Text == "Open" || b.Text == "Save"));
+        }
+        else if (lstAll.OfType<TextBox>().Any())
+        {
+            lstAll.OfType<TextBox>().ToList().ForEach(t => t.Text = strPassword);
+            button = lstAll.OfType<Button>().First(b => b.DialogResult == DialogResult.OK);
+        }
+        else
+        {
+            lstCaptions.Add(dlg.Text);
+            button = lstAll.OfType<Button>().FirstOrDefault(b => b.Text == "No");
+        }
+        if (button != null)
+            button.PerformClick();
+        else
+            dlg.Close();
     }
 
     /// <summary>Ends the window the way closing it does.</summary>

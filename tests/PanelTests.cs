@@ -50,10 +50,7 @@ public sealed class PanelTests : IDisposable
         return (T)tOwner.Controls.Find(strName, true)[0];
     }
 
-    private static IEnumerable<Control> All(Control tParent)
-    {
-        return tParent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-    }
+
 
     private void Answer(Form dlg)
     {
@@ -66,10 +63,10 @@ public sealed class PanelTests : IDisposable
             return;
         }
         if (dlg is FormConfirmList && m_bConfirm)
-            All(dlg).OfType<CheckBox>().ToList().ForEach(cb => cb.Checked = true);
+            MainForm.All(dlg).OfType<CheckBox>().ToList().ForEach(cb => cb.Checked = true);
         else if (!(dlg is FormConfirmList))
             m_lstCaptions.Add(dlg.Text);
-        Button tButton = All(dlg).OfType<Button>().FirstOrDefault(b => b.Enabled && b.Text == (m_bConfirm ? "Yes" : "No"));
+        Button tButton = MainForm.All(dlg).OfType<Button>().FirstOrDefault(b => b.Enabled && b.Text == (m_bConfirm ? "Yes" : "No"));
         if (tButton != null)
             tButton.PerformClick();
         else
@@ -216,7 +213,7 @@ public sealed class PanelTests : IDisposable
 
         Control user = Show("User");
         Assert.Equal("deg", Find<TextBox>(user, "textBoxUnit0").Text);
-        Assert.True(All(user).OfType<TextBox>().All(t => t.ReadOnly));
+        Assert.True(MainForm.All(user).OfType<TextBox>().All(t => t.ReadOnly));
         Assert.False(FormMainDialogYA.getAcceptAllButtonState());
     }
 
