@@ -872,7 +872,7 @@ namespace ELTAZA
             string strUnit = ASM7Strings.Increments;
             if (buttonAdvancedSettings.Checked && newASD.wasASDApplySuccessful())
             {
-                strUnit = (EltaZameter.Pc008A[1] + EltaZameter.Pc008B[1] + EltaZameter.Pc008C[1] + EltaZameter.Pc008D[1]).Trim();
+                strUnit = m_tDeviceParam.getUserUnits()[0];
             }
             else if (buttonGenerateGraphic.Checked && GetPositionUnit() != "")
             {
