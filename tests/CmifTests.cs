@@ -89,15 +89,11 @@ public class CmifTests : IDisposable
     /// <summary>Exports a container of a project with every visible parameter committed, as the main window does.</summary>
     private string Export(MainForm main)
     {
-        TreeNode module = main.Get<TreeView>("treeViewDevices").Nodes[0].Nodes[0].Nodes[1];
-        module.Checked = true;
-        main.Call("treeViewDevices_AfterCheck", null, new TreeViewEventArgs(module, TreeViewAction.ByMouse));
-        main.Call("CreateNewSctlProject", "CMIF test");
+        main.NewProject(1, "CMIF test");
         main.Call("SetSerialNumber", OtherSerial);
         main.Get<ToolStripMenuItem>("expertToolStripMenuItem").Checked = true;
         MainForm.WithDialogs(Answer, () => main.Call("expertToolStripMenuItem_Click", null, EventArgs.Empty));
-        foreach (ParameterType p in main.Get<ModuleDescription>("m_tModuleDesc").Parameters.Where(p => p.ParamVisible && p.ParamGroupVisible))
-            main.Form.CommitParamValue(p.ParamName, p.ParamType == "String" ? p.sParamValueDefault : p.ParamValue.ToString(), "manual");
+        main.CommitVisibleParameters();
         MainForm.WithDialogs(Answer, () => main.Call("loginSafety"));
         m_strFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Output", "cmif.bin");
         File.Delete(m_strFile);

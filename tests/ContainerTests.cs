@@ -21,15 +21,11 @@ public sealed class ContainerTests : IDisposable
 
     public ContainerTests()
     {
-        TreeNode module = m_Main.Get<TreeView>("treeViewDevices").Nodes[0].Nodes[0].Nodes[1];
-        module.Checked = true;
-        m_Main.Call("treeViewDevices_AfterCheck", null, new TreeViewEventArgs(module, TreeViewAction.ByMouse));
-        m_Main.Call("CreateNewSctlProject", "Container test");
+        m_Main.NewProject(1, "Container test");
         m_Main.Call("SetSerialNumber", "D7S0000000000AB");
         m_Main.Get<ToolStripMenuItem>("expertToolStripMenuItem").Checked = true;
         Run("expertToolStripMenuItem_Click", null, EventArgs.Empty);
-        foreach (ParameterType p in Visible)
-            m_Main.Form.CommitParamValue(p.ParamName, p.ParamType == "String" ? p.sParamValueDefault : p.ParamValue.ToString(), "manual");
+        m_Main.CommitVisibleParameters();
         Run("loginSafety");
         Log();
     }
@@ -58,8 +54,6 @@ public sealed class ContainerTests : IDisposable
     {
         MainForm.Answer(dlg, m_strFile, m_strPassword, m_lstCaptions);
     }
-
-
 
     /// <summary>Log panel lines printed since the last call.</summary>
     private string Log()

@@ -13,16 +13,11 @@ public class ExpertTests
 {
     private const string General = "1_General_Device_Parameters";
 
-    private static T Find<T>(Control parent, string strName) where T : Control
-    {
-        return (T)parent.Controls.Find(strName, true)[0];
-    }
-
     private static void Login(Form dlg, string strPassword)
     {
-        Find<TextBox>(dlg, "textBoxUser").Text = "tester";
-        Find<TextBox>(dlg, "textBoxPassword").Text = strPassword;
-        Find<Button>(dlg, "btnOK").PerformClick();
+        MainForm.Find<TextBox>(dlg, "textBoxUser").Text = "tester";
+        MainForm.Find<TextBox>(dlg, "textBoxPassword").Text = strPassword;
+        MainForm.Find<Button>(dlg, "btnOK").PerformClick();
     }
 
     private static void Expert(MainForm main, bool bOn)
@@ -82,18 +77,18 @@ public class ExpertTests
         using (MainForm main = ExpertTable(General))
         {
             string strName = ProjectTests.Name(main, 0x009E);
-            TextBox tbValue = Find<TextBox>(Table(main), "value_" + strName);
-            CheckBox cbCommit = Find<CheckBox>(Table(main), "commit_" + strName);
+            TextBox tbValue = MainForm.Find<TextBox>(Table(main), "value_" + strName);
+            CheckBox cbCommit = MainForm.Find<CheckBox>(Table(main), "commit_" + strName);
             tbValue.Text = "10001";
             cbCommit.Checked = true;
             Assert.False(cbCommit.Checked);
-            Assert.Contains("10001 is out of range", Find<Label>(Table(main), "labelMessage").Text);
+            Assert.Contains("10001 is out of range", MainForm.Find<Label>(Table(main), "labelMessage").Text);
 
             tbValue.Text = "250";
             cbCommit.Checked = true;
             Assert.True(ProjectTests.Item(main, 0x009E).m_Accepted);
             Assert.Equal(250u, ProjectTests.Item(main, 0x009E).m_iSelectedValue);
-            Assert.Equal("250", Find<Label>(Table(main), "stored_" + strName).Text);
+            Assert.Equal("250", MainForm.Find<Label>(Table(main), "stored_" + strName).Text);
         }
     }
 
@@ -115,7 +110,7 @@ public class ExpertTests
     {
         using (MainForm main = ExpertTable(General))
         {
-            Find<TextBox>(Table(main), "value_" + ProjectTests.Name(main, 0x009E)).Text = "300";
+            MainForm.Find<TextBox>(Table(main), "value_" + ProjectTests.Name(main, 0x009E)).Text = "300";
             int iCount = 0;
             bool bClosed = false;
             MainForm.WithDialogs(dlg => dlg.DialogResult = DialogResult.Yes, () =>
@@ -137,11 +132,11 @@ public class ExpertTests
             string strName = ProjectTests.Name(main, 0x0F37);
             MainForm.WithDialogs(dlg =>
             {
-                Find<TextBox>(dlg, "textBoxFind").Text = "encoder safety";
-                Find<Button>(dlg, "buttonFind").PerformClick();
+                MainForm.Find<TextBox>(dlg, "textBoxFind").Text = "encoder safety";
+                MainForm.Find<Button>(dlg, "buttonFind").PerformClick();
                 dlg.Close();
             }, () => main.Call("findMenuItem_Click", null, EventArgs.Empty));
-            Assert.Equal(SystemColors.Highlight, Find<Label>(Table(main), "name_" + strName).BackColor);
+            Assert.Equal(SystemColors.Highlight, MainForm.Find<Label>(Table(main), "name_" + strName).BackColor);
         }
     }
 
@@ -152,8 +147,8 @@ public class ExpertTests
         {
             FormParamDetails details = main.Get<FormParamDetails>("m_dlgParamDetails");
             Assert.True(details.Visible);
-            Assert.StartsWith("General device parameters", Find<RichTextBox>(details, "richTextBoxDetails").Text);
-            Find<CheckBox>(details, "checkBoxHide").Checked = true;
+            Assert.StartsWith("General device parameters", MainForm.Find<RichTextBox>(details, "richTextBoxDetails").Text);
+            MainForm.Find<CheckBox>(details, "checkBoxHide").Checked = true;
             main.Call("rbGroupSelect_Click", main.Get<FlowLayoutPanel>("groupBoxParam").Controls[General], EventArgs.Empty);
             Assert.False(details.Visible);
         }
@@ -167,7 +162,7 @@ public class ExpertTests
             main.Call("viewHelpMenuItem_Click", null, EventArgs.Empty);
             FormParamDetails help = main.Get<FormParamDetails>("m_dlgOnlHelp");
             Assert.True(help.Visible);
-            Assert.Contains("configures the ASM7 safety module", Find<RichTextBox>(help, "richTextBoxDetails").Text);
+            Assert.Contains("configures the ASM7 safety module", MainForm.Find<RichTextBox>(help, "richTextBoxDetails").Text);
 
             string strAbout = "";
             MainForm.WithDialogs(dlg =>

@@ -53,6 +53,28 @@ public sealed class MainForm : IDisposable
         finally { Application.Idle -= idle; }
     }
 
+    /// <summary>Checks module <paramref name="iModule"/> (0: SGD7S-OSB01A, 1: SGD7S-OSB02A) in the device tree as a click does,
+    /// then, with a description, creates a new project for it.</summary>
+    public bool NewProject(int iModule, string strDescription = null)
+    {
+        TreeNode module = Get<TreeView>("treeViewDevices").Nodes[0].Nodes[0].Nodes[iModule];
+        module.Checked = true;
+        Call("treeViewDevices_AfterCheck", null, new TreeViewEventArgs(module, TreeViewAction.ByMouse));
+        return strDescription == null || (bool)Call("CreateNewSctlProject", strDescription);
+    }
+
+    /// <summary>Commits every visible parameter of the module with its current value, as the parameter table does.</summary>
+    public void CommitVisibleParameters()
+    {
+        foreach (SCTL.ParameterType p in Get<SCTL.ModuleDescription>("m_tModuleDesc").Parameters.Where(p => p.ParamVisible && p.ParamGroupVisible))
+            Form.CommitParamValue(p.ParamName, p.ParamType == "String" ? p.sParamValueDefault : p.ParamValue.ToString(), "manual");
+    }
+
+    public static T Find<T>(Control parent, string strName) where T : Control
+    {
+        return (T)parent.Controls.Find(strName, true)[0];
+    }
+
     public static IEnumerable<Control> All(Control parent)
     {
         return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));

@@ -45,21 +45,14 @@ public sealed class PanelTests : IDisposable
 
     private ModuleDescription Module => m_Main.Get<ModuleDescription>("m_tModuleDesc");
 
-    private static T Find<T>(Control tOwner, string strName) where T : Control
-    {
-        return (T)tOwner.Controls.Find(strName, true)[0];
-    }
-
-
-
     private void Answer(Form dlg)
     {
         if (dlg is FormUserUnits)
         {
-            Find<TextBox>(dlg, "textBoxUnit0").Text = "deg";
-            Find<TextBox>(dlg, "textBoxNumDen0").Text = "16777216";
-            Find<TextBox>(dlg, "textBoxNumDen1").Text = "360";
-            Find<Button>(dlg, "buttonApply").PerformClick();
+            MainForm.Find<TextBox>(dlg, "textBoxUnit0").Text = "deg";
+            MainForm.Find<TextBox>(dlg, "textBoxNumDen0").Text = "16777216";
+            MainForm.Find<TextBox>(dlg, "textBoxNumDen1").Text = "360";
+            MainForm.Find<Button>(dlg, "buttonApply").PerformClick();
             return;
         }
         if (dlg is FormConfirmList && m_bConfirm)
@@ -83,10 +76,7 @@ public sealed class PanelTests : IDisposable
     /// <summary>New project in the custom view for module 0 (SGD7S-OSB01A) or 1 (SGD7S-OSB02A) of the tree.</summary>
     private void NewProject(int iModule)
     {
-        TreeNode module = m_Main.Get<TreeView>("treeViewDevices").Nodes[0].Nodes[0].Nodes[iModule];
-        module.Checked = true;
-        m_Main.Call("treeViewDevices_AfterCheck", null, new TreeViewEventArgs(module, TreeViewAction.ByMouse));
-        Assert.True((bool)m_Main.Call("CreateNewSctlProject", "Panels"));
+        Assert.True(m_Main.NewProject(iModule, "Panels"));
     }
 
     private RadioButton Group(string strName)
@@ -121,9 +111,9 @@ public sealed class PanelTests : IDisposable
     private void AcceptGeneral(string strLvddt = "0")
     {
         Control general = Show("General");
-        Find<RadioButton>(general, "radioButtonFSoEmasterNo").Checked = true;
-        Find<TextBox>(general, "textBoxLVDDT").Text = strLvddt;
-        Find<TextBox>(general, "textBoxSerial").Text = "D0001A123456789";
+        MainForm.Find<RadioButton>(general, "radioButtonFSoEmasterNo").Checked = true;
+        MainForm.Find<TextBox>(general, "textBoxLVDDT").Text = strLvddt;
+        MainForm.Find<TextBox>(general, "textBoxSerial").Text = "D0001A123456789";
         AcceptAll();
     }
 
@@ -133,13 +123,13 @@ public sealed class PanelTests : IDisposable
         NewProject(iModule);
         AcceptGeneral();
         Control motor = Show("Motor");
-        Find<RadioButton>(motor, "radioButtonRotaryApp").Checked = true;
-        Find<ComboBox>(motor, "comboBoxMotorEncType").SelectedItem = FormMainDialogYA.GetEncoderList(Utilities.eEncoderGroup.eRotaryMotor)[0].Name;
-        Find<RadioButton>(motor, "rbMotorEncUsageAbsMultiTurn").Checked = true;
-        Find<RadioButton>(motor, "radioButtonMotorDirFwd").Checked = true;
-        Find<TextBox>(motor, "textBoxMotorMaxSpeed").Text = "6000";
-        Find<RadioButton>(motor, "radioButtonNone").Checked = true;
-        MainForm.WithDialogs(Answer, () => Find<RadioButton>(motor, "buttonAdvancedSettings").PerformClick());
+        MainForm.Find<RadioButton>(motor, "radioButtonRotaryApp").Checked = true;
+        MainForm.Find<ComboBox>(motor, "comboBoxMotorEncType").SelectedItem = FormMainDialogYA.GetEncoderList(Utilities.eEncoderGroup.eRotaryMotor)[0].Name;
+        MainForm.Find<RadioButton>(motor, "rbMotorEncUsageAbsMultiTurn").Checked = true;
+        MainForm.Find<RadioButton>(motor, "radioButtonMotorDirFwd").Checked = true;
+        MainForm.Find<TextBox>(motor, "textBoxMotorMaxSpeed").Text = "6000";
+        MainForm.Find<RadioButton>(motor, "radioButtonNone").Checked = true;
+        MainForm.WithDialogs(Answer, () => MainForm.Find<RadioButton>(motor, "buttonAdvancedSettings").PerformClick());
         AcceptAll();
     }
 
@@ -148,11 +138,11 @@ public sealed class PanelTests : IDisposable
     {
         Control ports = Show("Port");
         foreach (string strPort in new[] { "A", "B", "C", "D", "E", "F", "G" })
-            Find<ComboBox>(ports, "comboBoxPort" + strPort).SelectedIndex = strPort == "A" || strPort == "B" ? 1 : 0;
+            MainForm.Find<ComboBox>(ports, "comboBoxPort" + strPort).SelectedIndex = strPort == "A" || strPort == "B" ? 1 : 0;
         foreach (string strPort in new[] { "A", "B" })
         {
-            Find<TextBox>(ports, "textBoxFilter" + strPort).Text = "5";
-            Find<TextBox>(ports, "textBoxDiscrepancy" + strPort).Text = "10";
+            MainForm.Find<TextBox>(ports, "textBoxFilter" + strPort).Text = "5";
+            MainForm.Find<TextBox>(ports, "textBoxDiscrepancy" + strPort).Text = "10";
         }
         AcceptAll();
     }
@@ -161,11 +151,11 @@ public sealed class PanelTests : IDisposable
     private Control AcceptSlot(int iSlot, int iFunction, int iInput, params string[] astrLimits)
     {
         Control slot = Show("Slot_" + iSlot.ToString("00") + "_");
-        Find<ComboBox>(slot, "comboBoxSafetyFunction").SelectedIndex = iFunction;
-        ComboBox tActivation = Find<ComboBox>(slot, "comboBoxActivation");
+        MainForm.Find<ComboBox>(slot, "comboBoxSafetyFunction").SelectedIndex = iFunction;
+        ComboBox tActivation = MainForm.Find<ComboBox>(slot, "comboBoxActivation");
         tActivation.SelectedItem = tActivation.Items.Cast<DataEntry>().First(e => e.SelectedDezValue == iInput.ToString());
         for (int i = 0; i < astrLimits.Length; i += 2)
-            Find<TextBox>(slot, astrLimits[i]).Text = astrLimits[i + 1];
+            MainForm.Find<TextBox>(slot, astrLimits[i]).Text = astrLimits[i + 1];
         AcceptAll();
         return slot;
     }
@@ -212,7 +202,7 @@ public sealed class PanelTests : IDisposable
         Assert.False(Group("Slot_01_").Enabled);
 
         Control user = Show("User");
-        Assert.Equal("deg", Find<TextBox>(user, "textBoxUnit0").Text);
+        Assert.Equal("deg", MainForm.Find<TextBox>(user, "textBoxUnit0").Text);
         Assert.True(MainForm.All(user).OfType<TextBox>().All(t => t.ReadOnly));
         Assert.False(FormMainDialogYA.getAcceptAllButtonState());
     }
@@ -237,7 +227,7 @@ public sealed class PanelTests : IDisposable
         Assert.Equal(new object[] { 1u, 5u, 10u, 0u }, new object[] { Item(0x00C0).m_iSelectedValue, Item(0x00C1).m_iSelectedValue, Item(0x00C2).m_iSelectedValue, Item(0x00D0).m_iSelectedValue });
         Assert.Equal(Color.LightGreen, Group("Port").BackColor);
         Assert.True(Group("Slot_01_").Enabled);
-        ComboBox tActivation = Find<ComboBox>(Show("Slot_01_"), "comboBoxActivation");
+        ComboBox tActivation = MainForm.Find<ComboBox>(Show("Slot_01_"), "comboBoxActivation");
         Assert.Equal(new[] { "0", "1", "2", "7", "8" }, tActivation.Items.Cast<DataEntry>().Select(e => e.SelectedDezValue));
     }
 
@@ -254,8 +244,8 @@ public sealed class PanelTests : IDisposable
         Assert.Equal(new object[] { 1u, 1u, 7u | 1u << 8, 2u, 10u, 3000u }, new object[] { Item(0x0300).m_iSelectedValue, Item(0x0301).m_iSelectedValue,
             Item(0x0380).m_iSelectedValue, Item(0x0381).m_iSelectedValue, Item(0x0390).m_iSelectedValue, Item(0x0392).m_iSelectedValue });
         Assert.Equal(new[] { 1, 7 }, new[] { SlotTemplate.GetSelectedSafetyFunction(1), SlotTemplate.GetSelectedSafetyFunction(2) });
-        Assert.NotNull(Find<PictureBox>(sto, "pictureBoxDiagram").Image);
-        Assert.NotNull(Find<PictureBox>(sls, "pictureBoxDiagram").Image);
+        Assert.NotNull(MainForm.Find<PictureBox>(sto, "pictureBoxDiagram").Image);
+        Assert.NotNull(MainForm.Find<PictureBox>(sls, "pictureBoxDiagram").Image);
     }
 
     [Fact]
@@ -331,6 +321,6 @@ public sealed class PanelTests : IDisposable
 
         Assert.Equal(Color.LightGreen, Group("General").BackColor);
         Assert.True(Group("Motor").Enabled);
-        Assert.Equal("250", Find<TextBox>(Show("General"), "textBoxLVDDT").Text);
+        Assert.Equal("250", MainForm.Find<TextBox>(Show("General"), "textBoxLVDDT").Text);
     }
 }

@@ -13,16 +13,14 @@ public class ProjectTests
     private static MainForm CheckModule(int iModule)
     {
         MainForm main = new MainForm();
-        TreeNode module = main.Get<TreeView>("treeViewDevices").Nodes[0].Nodes[0].Nodes[iModule];
-        module.Checked = true;
-        main.Call("treeViewDevices_AfterCheck", null, new TreeViewEventArgs(module, TreeViewAction.ByMouse));
+        main.NewProject(iModule);
         return main;
     }
 
     internal static MainForm NewProject(string strDescription)
     {
-        MainForm main = CheckModule(1);
-        Assert.True((bool)main.Call("CreateNewSctlProject", strDescription));
+        MainForm main = new MainForm();
+        Assert.True(main.NewProject(1, strDescription));
         return main;
     }
 
