@@ -93,7 +93,6 @@ namespace ELTAZA
             this.numLogonTimeout.Location = new Point(180, 236);
             this.numLogonTimeout.Size = new Size(180, 20);
             this.numLogonTimeout.Maximum = new decimal(new int[] { 600000, 0, 0, 0 });
-            this.btnOK.DialogResult = DialogResult.OK;
             this.btnOK.Location = new Point(204, 272);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(75, 23);

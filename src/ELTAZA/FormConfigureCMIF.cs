@@ -113,7 +113,6 @@ namespace ELTAZA
             if (!IPAddress.TryParse(textBoxIpAddr.Text.Trim(), out tAddr))
             {
                 MessageBox.Show(this, string.Format(Properties.ASM7Strings.TheX0InputIsNotValid, labelIpAddr.Text), Properties.Strings.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                DialogResult = DialogResult.None;
                 return;
             }
             m_strAdapterName = comboBoxAdapter.Text.Trim();
@@ -138,6 +137,7 @@ namespace ELTAZA
                 CLogger.logMessageExt(eErrorType.LOG_ERROR, strErr);
                 MessageBox.Show(this, strErr, Properties.ASM7Strings.CmServerProblem, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            DialogResult = DialogResult.OK;
         }
 
         #endregion
