@@ -516,6 +516,7 @@ namespace ELTAZA
             {
                 // enable safecontainer export
                 exportSafeContainerMenuItem.Enabled = true;
+                removeSafeContainerFileMenuItem.Enabled = true;
                 tsbDeviceExport.Enabled = true;
                 // enable safecontainer save
                 saveAsToolStripMenuItem.Enabled = true;
