@@ -108,10 +108,12 @@ public sealed class PanelTests : IDisposable
         return CConfirmParamList.CountUncommitted(Module, Project, lstValues);
     }
 
-    private void AcceptGeneral(string strLvddt = "0")
+    private void AcceptGeneral(string strLvddt = "0", string strFSoEaddress = null)
     {
         Control general = Show("General");
-        MainForm.Find<RadioButton>(general, "radioButtonFSoEmasterNo").Checked = true;
+        MainForm.Find<RadioButton>(general, strFSoEaddress == null ? "radioButtonFSoEmasterNo" : "radioButtonFSoEmasterYes").Checked = true;
+        if (strFSoEaddress != null)
+            MainForm.Find<TextBox>(general, "textBoxFSoEaddress").Text = strFSoEaddress;
         MainForm.Find<TextBox>(general, "textBoxLVDDT").Text = strLvddt;
         MainForm.Find<TextBox>(general, "textBoxSerial").Text = "D0001A123456789";
         AcceptAll();
@@ -232,7 +234,7 @@ public sealed class PanelTests : IDisposable
     }
 
     [Fact]
-    public void StoOnASafeInputAndSlsWithASpeedLimitAreCommittedGreenWithTheirDiagrams()
+    public void StoOnASafeInputAndSlsWithASpeedLimitAreCommittedGreenWithTheirDiagramsAndSlsLimitViolationIsOffered()
     {
         AcceptGeneralAndMotor(1);
         AcceptPorts();
@@ -244,6 +246,7 @@ public sealed class PanelTests : IDisposable
         Assert.Equal(new object[] { 1u, 1u, 7u | 1u << 8, 2u, 10u, 3000u }, new object[] { Item(0x0300).m_iSelectedValue, Item(0x0301).m_iSelectedValue,
             Item(0x0380).m_iSelectedValue, Item(0x0381).m_iSelectedValue, Item(0x0390).m_iSelectedValue, Item(0x0392).m_iSelectedValue });
         Assert.Equal(new[] { 1, 7 }, new[] { SlotTemplate.GetSelectedSafetyFunction(1), SlotTemplate.GetSelectedSafetyFunction(2) });
+        Assert.Contains("49", MainForm.Find<ComboBox>(Show("Slot_03_"), "comboBoxActivation").Items.Cast<DataEntry>().Select(e => e.SelectedDezValue));
         Assert.NotNull(MainForm.Find<PictureBox>(sto, "pictureBoxDiagram").Image);
         Assert.NotNull(MainForm.Find<PictureBox>(sls, "pictureBoxDiagram").Image);
     }
@@ -277,10 +280,10 @@ public sealed class PanelTests : IDisposable
     }
 
     [Fact]
-    public void LockCheckBoxOpensACommittedGroupForEditingAndClosesItAgain()
+    public void LockCheckBoxOpensACommittedGroupForEditingAndClosesItAgainAndItIsAcceptedAgainUnchanged()
     {
         NewProject(1);
-        AcceptGeneral();
+        AcceptGeneral(strFSoEaddress: "0x00A5");
         CheckBox tLock = m_Main.Get<CheckBox>("m_cbGroupLocked");
         Assert.True(tLock.Enabled && !tLock.Checked);
 
@@ -290,6 +293,11 @@ public sealed class PanelTests : IDisposable
 
         tLock.Checked = false;
         Assert.Equal(new object[] { "Committed", Color.LightGreen, false }, new object[] { Group("General").Tag, Group("General").BackColor, FormMainDialogYA.getAcceptAllButtonState() });
+
+        tLock.Checked = true;
+        AcceptAll();
+        Assert.Empty(m_lstCaptions);
+        Assert.Equal(new object[] { "Committed", Color.LightGreen, 0xA5u }, new object[] { Group("General").Tag, Group("General").BackColor, Item(0x0070).m_iSelectedValue });
     }
 
     [Fact]

@@ -766,7 +766,7 @@ namespace ELTAZA
                                 {
                                     UInt16 cpy = Convert.ToUInt16(strFSoEaddress_tmp, 16);
                                     CultureInfo ci = new CultureInfo("en-US");
-                                    strFSoEaddress_tmp = String.Format("0x{0}", cpy.ToString("X", ci));
+                                    strFSoEaddress_tmp = String.Format("0x{0}", cpy.ToString("X4", ci));
                                 }
                             }
                             EltaZameter.Pc0070[1] = strFSoEaddress_tmp;

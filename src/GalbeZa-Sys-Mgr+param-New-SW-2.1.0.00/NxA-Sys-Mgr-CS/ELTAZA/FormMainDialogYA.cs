@@ -475,10 +475,12 @@ namespace ELTAZA
                         if (ShowConfirmDialog(lstInputValues, strGroupDesc))
                         {
                             tBackColor = Color.LightGreen;
+                            SlotTemplate.setValidatedState(iSlotNo, true);
                         }
                         else
                         {
                             tBackColor = Color.Red;
+                            SlotTemplate.setValidatedState(iSlotNo, false);
                         }
                     }
                 }
