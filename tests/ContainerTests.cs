@@ -123,6 +123,37 @@ public sealed class ContainerTests : IDisposable
     }
 
     [Fact]
+    public void ContainerNumberStoredInTwoBytesIsReadWithItsLength()
+    {
+        string strName = Visible.First(p => p.ParamIdent == 0x009E).ParamName;
+        m_Main.Form.CommitParamValue(strName, "258", "manual");
+        string strFile = Export("short.bin");
+        byte[] abyFile = File.ReadAllBytes(strFile);
+        int iPos = 60;
+        while (BitConverter.ToUInt16(abyFile, iPos) != 0x009E)
+            iPos += 3 + abyFile[iPos + 2];
+        // the entry of 0x009E with 2 value bytes (0x0102) instead of 4, and the CRC32 of the stream renewed
+        List<byte> lstFile = abyFile.ToList();
+        lstFile.RemoveRange(iPos + 5, 2);
+        lstFile[iPos + 2] = 2;
+        byte[] abyShort = lstFile.ToArray();
+        uint uiCrc = 0xFFFFFFFF;
+        for (int i = 60; i < abyShort.Length - 4; i++)
+        {
+            uiCrc ^= abyShort[i];
+            for (int b = 0; b < 8; b++)
+                uiCrc = (uiCrc & 1) != 0 ? (uiCrc >> 1) ^ 0xEDB88320 : uiCrc >> 1;
+        }
+        BitConverter.GetBytes(~uiCrc).CopyTo(abyShort, abyShort.Length - 4);
+        File.WriteAllBytes(strFile, abyShort);
+        m_Main.Form.CommitParamValue(strName, "250", "manual");
+
+        Import(strFile, "secret123");
+
+        Assert.Equal(258u, Project.m_Parameters.First(p => p.m_ParamIdent == 0x009E).m_iSelectedValue);
+    }
+
+    [Fact]
     public void WrongContainerPasswordIsRefused()
     {
         string strFile = Export("password.bin");

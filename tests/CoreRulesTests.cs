@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text;
 using ELTAZA;
 using Xunit;
@@ -41,10 +42,27 @@ public class CoreRulesTests
     }
 
     [Fact]
+    public void PasswordMergedIntoTheSerialNumberKeepsEveryHashByte()
+    {
+        byte[] container = new byte[60];
+        ContainerPasswordUtil.StorePasswordInContainer(container, "secret1");
+        byte[] hash = ContainerPasswordUtil.HashPasswordTo8Byte("secret1");
+        Assert.Contains(hash, b => b > 127);
+
+        string merged = ContainerPasswordUtil.MergePasswordToSerialNumber(container, "D0123456789ABCD");
+
+        Assert.Equal(hash, merged.Substring(24, 8).Select(c => (byte)c).ToArray());
+        Assert.Equal("D0123456789ABCD", ContainerPasswordUtil.RemovePasswordFromSerialNumber(merged));
+    }
+
+    [Fact]
     public void EmptyAndShortContainersAreNotProtected()
     {
         Assert.True(ContainerPasswordUtil.IsReceivedContainerEmpty(new byte[60]));
         Assert.True(ContainerPasswordUtil.IsReceivedContainerEmpty(new byte[20]));
+        byte[] header = new byte[60];
+        ContainerPasswordUtil.UpdateSerialNumberInContainer(header, "D0123456789ABCD");   // header only, with its CRC
+        Assert.True(ContainerPasswordUtil.IsReceivedContainerEmpty(header));
         Assert.False(ContainerPasswordUtil.IsContainerProtectedByPassword(new byte[20]));
         Assert.False(ContainerPasswordUtil.IsValidPassword("abc12"));
         Assert.False(ContainerPasswordUtil.IsValidPassword("abcdef", "abcdeg"));

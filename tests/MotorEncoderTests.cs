@@ -60,7 +60,44 @@ public class MotorEncoderTests : IDisposable
     }
 
     [Fact]
-    public void ScalePitchBelowItsRangeIsRefusedAndNothingIsTaken()
+    public void TypingTheMaxSpeedKeepsTheMultiTurnLimit()
+    {
+        Check("radioButtonRotaryApp");
+        Check("radioButtonRotaryMotor");
+        Find<ComboBox>(m_tPanel, "comboBoxMotorEncType").SelectedIndex = 0;   // SGM7J 24-bit absolute: multi-turn
+        Check("rbMotorEncUsageAbsMultiTurn");
+        TextBox tLimit = Find<TextBox>(m_tPanel, "textBoxMultiturnLimit");
+        Assert.Equal("65535", tLimit.Text);
+        tLimit.Text = "1000";
+
+        Find<TextBox>(m_tPanel, "textBoxMotorMaxSpeed").Text = "3000";
+
+        Assert.Equal("1000", tLimit.Text);
+    }
+
+    [Fact]
+    public void HomingPositionDifferenceNeedsARotaryApplicationAndEveryGearFactorOneInGfx()
+    {
+        EltaZameter.Pc005A[1] = "1";
+        EltaZameter.Pc006B[1] = "1";
+        EltaZameter.Pc0050[1] = "0";
+        EltaZameter.Pc0050[2] = "";                 // no application text: the encoder bits tell
+        EltaZameter.Pc0068[1] = "256";              // 0x0100: rotary application, absolute multi-turn
+        EltaZameter.Pc0060[2] = "SGM7J 24-bit absolute";
+        EltaZameter.Pc0074[1] = EltaZameter.Pc0078[1] = "360";
+        EltaZameter.Pc008A[2] = "GFX";
+        EltaZameter.Pc0072[2] = EltaZameter.Pc0076[2] = "2^24*1";
+        EltaZameter.Pc0074[2] = EltaZameter.Pc0078[2] = "360*1";
+        Assert.True(MotorEncoderParam.AllowHomingPositionDifference(false));
+
+        EltaZameter.Pc0076[2] = "2^24*2";           // SIL3 input gear factor 2
+        Assert.False(MotorEncoderParam.AllowHomingPositionDifference(false));
+    }
+
+    [Theory]
+    [InlineData("50", "Data Out of Range!")]
+    [InlineData("1,000", "Illegal Characters Specified!")]  // a decimal comma is no thousands separator
+    public void ScalePitchBelowItsRangeOrWithACommaIsRefusedAndNothingIsTaken(string strPitch, string strMessage)
     {
         Check("radioButtonLinearApp");
         Check("radioButtonLinearMotor");
@@ -69,14 +106,14 @@ public class MotorEncoderTests : IDisposable
         Find<TextBox>(m_tPanel, "textBoxMotorMaxSpeed").Text = "2500";
         Check("radioButtonNone");
         Find<ComboBox>(m_tPanel, "comboBoxPosUnits").SelectedIndex = 1;   // mm: scale pitch 100 ... 1e6 x 0.01 um
-        Find<TextBox>(m_tPanel, "textBoxScalePitchSIL2").Text = "50";
+        Find<TextBox>(m_tPanel, "textBoxScalePitchSIL2").Text = strPitch;
 
         List<string> lstMessages = new List<string>();
         bool bAccepted = true;
         MainForm.WithDialogs(dlg => { lstMessages.Add(dlg.Text); dlg.Close(); }, () => bAccepted = m_tPanel.CheckAndCommit());
 
         Assert.False(bAccepted);
-        Assert.Equal(new[] { "Data Out of Range!" }, lstMessages);
+        Assert.Equal(new[] { strMessage }, lstMessages);
         Assert.Equal("", EltaZameter.Pc0050[2]);
     }
 

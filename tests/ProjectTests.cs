@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -149,14 +150,35 @@ public class ProjectTests
     }
 
     [Fact]
-    public void ExitClosesTheOpenProject()
+    public void ExitClosesTheOpenProjectAndDisposesItsGroupControls()
     {
         using (MainForm main = NewProject("Axis 1"))
         {
+            Control[] aGroups = main.Get<FlowLayoutPanel>("groupBoxParam").Controls.Cast<Control>().ToArray();
             FormClosingEventArgs e = new FormClosingEventArgs(CloseReason.UserClosing, false);
             main.Call("FormMainDialog_FormClosing", null, e);
             Assert.False(e.Cancel);
             Assert.Null(main.Get<ProjectDataSet>("m_tProject"));
+            Assert.All(aGroups, c => Assert.True(c.IsDisposed));
+        }
+    }
+
+    [Fact]
+    public void ExitWithTheSaveAsCancelledKeepsTheChangedProjectOpen()
+    {
+        using (MainForm main = NewProject("Axis 1"))
+        {
+            MainForm.WithDialogs(dlg => MainForm.Answer(dlg, null, "safety123", new List<string>()), () => main.Call("loginSafety"));
+            Assert.True(main.Form.CommitParamValue(Name(main, 0x009E), "250", "manual"));
+            FormClosingEventArgs e = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            // Yes to "save it before closing?", then the Save As dialog is cancelled
+            MainForm.WithDialogs(dlg =>
+            {
+                Button yes = MainForm.All(dlg).OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                if (yes != null) yes.PerformClick(); else dlg.Close();
+            }, () => main.Call("FormMainDialog_FormClosing", null, e));
+            Assert.True(e.Cancel);
+            Assert.NotNull(main.Get<ProjectDataSet>("m_tProject"));
         }
     }
 

@@ -126,7 +126,12 @@ namespace ELTAZA
             {
                 return BitConverter.ToSingle(m_abyContainer, iPos).ToString("R", CultureInfo.InvariantCulture);
             }
-            return "0x" + BitConverter.ToUInt32(m_abyContainer, iPos).ToString("X");
+            uint uiValue = 0;   // little endian, as many bytes as the entry holds
+            for (int i = iLength - 1; i >= 0; i--)
+            {
+                uiValue = (uiValue << 8) | m_abyContainer[iPos + i];
+            }
+            return "0x" + uiValue.ToString("X");
         }
 
         private void LogEngineError(string strMessage)

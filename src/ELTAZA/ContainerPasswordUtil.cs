@@ -206,7 +206,8 @@ namespace ELTAZA
             System.Array.Copy(serialNumberFakeBytes, 0, serialNumberBytes, 0, Math.Min(15, serialNumberFakeBytes.Length));
             System.Array.Copy(containerBytes, positionPassword, serialNumberBytes, 15 + 9, 8);
 
-            return System.Text.Encoding.ASCII.GetString(serialNumberBytes);
+            // one character per byte (Latin-1): ASCII would turn hash bytes above 127 into '?'
+            return System.Text.Encoding.GetEncoding(28591).GetString(serialNumberBytes);
         }
 
         /// <summary>
@@ -215,9 +216,9 @@ namespace ELTAZA
         public static bool IsReceivedContainerEmpty(byte[] bytesReceived)
         {
             if (bytesReceived.Length < 60) return true;
-            for (uint i = 0; i < lengthCrcHeader; i++)
+            for (uint i = lengthHeader + lengthCrcHeader; i < bytesReceived.Length; i++)
             {
-                if (bytesReceived[lengthHeader + i] != 0) return false;
+                if (bytesReceived[i] != 0) return false;
             }
             return true;
         }

@@ -449,7 +449,7 @@ namespace ELTAZA
             ushort usDummy;
             usDummy = Convert.ToUInt16(EltaZameter.Pc0068[1]);
 
-            if (EltaZameter.Pc0050[2] == "rotaryApp" || (usDummy & 0x0F00) == 0x0001)
+            if (EltaZameter.Pc0050[2] == "rotaryApp" || (usDummy & 0x0F00) == 0x0100)
             {
                 bRotaryApp = true;
             }
@@ -583,7 +583,7 @@ namespace ELTAZA
                                         strOut = strDummy.Substring(length1 + 1);
                                         strDummy = EltaZameter.Pc0078[2];
                                         length1 = strDummy.IndexOf("*");
-                                        if (length1 > 0)
+                                        if (strOut == "1" && length1 > 0)
                                         {
                                             strOut = strDummy.Substring(length1 + 1);
                                             if (strOut == "1")

@@ -238,7 +238,7 @@ namespace ELTAZA
                         rbMotorEncUsageAbsMultiTurn.Visible = false;
                     }
                     groupBoxMotorEncUsage.Visible = true;
-                    rbMotorEncUsageAbsMultiTurn_CheckedChanged(null, null);
+                    groupBoxMultiturn.Visible = rbMotorEncUsageAbsMultiTurn.Checked;
                 }
                 else if (radioButtonLinearMotor.Checked)
                 {

@@ -241,7 +241,7 @@ public static class GlobalMembers
             {
                 try
                 {
-                    gueltigeZahl = Convert.ToSingle(dieTextBox.Text.Trim(), provider);
+                    gueltigeZahl = float.Parse(dieTextBox.Text.Trim(), NumberStyles.Float, provider);
 
                     try
                     {
@@ -375,7 +375,7 @@ public static class GlobalMembers
             {
                 try
                 {
-                    gueltigeZahl = Convert.ToSingle(dieTextBox.Text.Trim(), provider);
+                    gueltigeZahl = float.Parse(dieTextBox.Text.Trim(), NumberStyles.Float, provider);
 
                     try
                     {

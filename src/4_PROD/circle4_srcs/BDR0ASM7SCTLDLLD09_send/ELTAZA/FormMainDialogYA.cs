@@ -794,7 +794,7 @@ namespace ELTAZA
                 tlpParent.SuspendLayout();
                 if (bDispose)
                 {
-                    foreach (Control ctrl in tlpParent.Controls)
+                    foreach (Control ctrl in new System.Collections.ArrayList(tlpParent.Controls))   // a copy: Dispose removes the control from the panel
                     {
                         ctrl.Hide();
                         ctrl.Dispose();
@@ -1040,6 +1040,7 @@ namespace ELTAZA
                     catch (Exception exc)
                     {
                         logMessage(Utilities.eErrorType.Error, string.Format(Properties.Strings.ExceptionCommitingParameterValuesX0, exc.Message));
+                        tSCTL_ERR = (SCTL.E_SCTL_RET)unchecked((int)0xF0000009);
                     }
                     finally
                     {

@@ -62,11 +62,12 @@ namespace ELTAZA
                                 if (err == E_SCTL_RET.OK)
                                 {
                                     // show the list of supported manufacturers in the device tree view ..
+                                    int iNode = treeViewDevices.Nodes.Count;    // the node added now, also when an earlier manufacturer got none
                                     { treeViewDevices.Nodes.Add(m_ManufacturerList[k]);
-                                      treeViewDevices.Nodes[k].Name = m_ManufacturerList[k];
-                                      treeViewDevices.Nodes[k].ToolTipText = Properties.Strings.Manufacturer;
-                                      treeViewDevices.Nodes[k].ImageIndex = 0;
-                                      treeViewDevices.Nodes[k].SelectedImageIndex = 0; }
+                                      treeViewDevices.Nodes[iNode].Name = m_ManufacturerList[k];
+                                      treeViewDevices.Nodes[iNode].ToolTipText = Properties.Strings.Manufacturer;
+                                      treeViewDevices.Nodes[iNode].ImageIndex = 0;
+                                      treeViewDevices.Nodes[iNode].SelectedImageIndex = 0; }
                                     // .. and for each of them the corresponding device- and module-types
                                     if (m_DeviceList.Count > 0)
                                     {
@@ -74,11 +75,11 @@ namespace ELTAZA
                                         {
                                             logMessage(eErrorType.MESSAGE, string.Format(Properties.Strings.SupportedDevice, m_DeviceList[i]));
                                             {
-                                                treeViewDevices.Nodes[k].Nodes.Add(m_DeviceList[i]);
-                                                treeViewDevices.Nodes[k].Nodes[i].Name = m_DeviceList[i];
-                                                treeViewDevices.Nodes[k].Nodes[i].ToolTipText = Properties.Strings.Device;
-                                                treeViewDevices.Nodes[k].Nodes[i].ImageIndex = 0;
-                                                treeViewDevices.Nodes[k].Nodes[i].SelectedImageIndex = 0;
+                                                treeViewDevices.Nodes[iNode].Nodes.Add(m_DeviceList[i]);
+                                                treeViewDevices.Nodes[iNode].Nodes[i].Name = m_DeviceList[i];
+                                                treeViewDevices.Nodes[iNode].Nodes[i].ToolTipText = Properties.Strings.Device;
+                                                treeViewDevices.Nodes[iNode].Nodes[i].ImageIndex = 0;
+                                                treeViewDevices.Nodes[iNode].Nodes[i].SelectedImageIndex = 0;
                                             }
                                             err = m_SctlDll.SCTL_GetModuleTypeList(m_DeviceList[i], out m_ModuleList);
                                             if (err == E_SCTL_RET.OK)
@@ -89,11 +90,11 @@ namespace ELTAZA
                                                     {
                                                         logMessage(eErrorType.MESSAGE, string.Format(Properties.Strings.SupportedModule, m_ModuleList[j]));
                                                         {
-                                                            treeViewDevices.Nodes[k].Nodes[i].Nodes.Add(m_ModuleList[j]);
-                                                            treeViewDevices.Nodes[k].Nodes[i].Nodes[j].Name = m_ModuleList[j];
-                                                            treeViewDevices.Nodes[k].Nodes[i].Nodes[j].ToolTipText = Properties.Strings.Module;
-                                                            treeViewDevices.Nodes[k].Nodes[i].Nodes[j].ImageIndex = 0;
-                                                            treeViewDevices.Nodes[k].Nodes[i].Nodes[j].SelectedImageIndex = 0;
+                                                            treeViewDevices.Nodes[iNode].Nodes[i].Nodes.Add(m_ModuleList[j]);
+                                                            treeViewDevices.Nodes[iNode].Nodes[i].Nodes[j].Name = m_ModuleList[j];
+                                                            treeViewDevices.Nodes[iNode].Nodes[i].Nodes[j].ToolTipText = Properties.Strings.Module;
+                                                            treeViewDevices.Nodes[iNode].Nodes[i].Nodes[j].ImageIndex = 0;
+                                                            treeViewDevices.Nodes[iNode].Nodes[i].Nodes[j].SelectedImageIndex = 0;
                                                         }
                                                     }
                                                     bNoErrors = true;
@@ -105,7 +106,6 @@ namespace ELTAZA
                                             }
                                         }
                                         treeViewDevices.ExpandAll();
-                                        treeViewDevices.EndUpdate();
                                     }
                                     else
                                     {
@@ -136,6 +136,10 @@ namespace ELTAZA
                 this.Enabled = true;
                 this.BringToFront();
                 logMessage(eErrorType.ERROR, Properties.Strings.InitializationException + ex.Message);
+            }
+            finally
+            {
+                treeViewDevices.EndUpdate();
             }
             return bNoErrors;
         }
@@ -341,7 +345,10 @@ namespace ELTAZA
                             {
                                 // get the file name
                                 this.saveProject_Click(sender, e);
-                                closeActiveProject();
+                                if (m_bParameterModified)
+                                    bRet = false;   // not saved (write failed or save as cancelled): the project stays open
+                                else
+                                    closeActiveProject();
                             }
                             else
                             {
@@ -352,7 +359,10 @@ namespace ELTAZA
                         {
                             // get the file name
                             this.saveProject_Click(sender, e);
-                            closeActiveProject();
+                            if (m_bParameterModified)
+                                bRet = false;   // not saved (write failed or save as cancelled): the project stays open
+                            else
+                                closeActiveProject();
                         }
                     }
                     else if (result == DialogResult.Cancel)

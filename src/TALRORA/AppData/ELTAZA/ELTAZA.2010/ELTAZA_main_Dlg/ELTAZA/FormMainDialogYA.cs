@@ -677,7 +677,7 @@ namespace ELTAZA
 
         private void ClearControls(Control.ControlCollection tControls) {
 
-            foreach (Control ctl in tControls) {
+            foreach (Control ctl in tControls.Cast<Control>().ToList()) {   // a copy: Dispose removes the control from the collection
                 ctl.Hide();
                 ctl.Dispose();
             }
