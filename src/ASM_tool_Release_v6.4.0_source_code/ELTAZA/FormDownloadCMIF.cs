@@ -383,7 +383,7 @@ namespace ELTAZA
             byte b;
             string sh;
             var list = new List<byte>();
-            for (int i = 0; i < hex.Length; i += 2)
+            for (int i = 0; i + 1 < hex.Length; i += 2)
             {
                 sh = hex.Substring(i, 2);
                 if (map.TryGetValue(sh.ToUpper(), out b))
@@ -656,6 +656,7 @@ namespace ELTAZA
                 catch (Exception ex)
                 {
                     CLogger.logMessageExt(Utilities.eErrorType.LOG_ERROR, string.Format(Properties.ASM7Strings.ExceptionX0, ex.Message));
+                    e.Cancel = true;    // not written: the file dialog stays open
                 }
             }
         }
@@ -1122,7 +1123,7 @@ namespace ELTAZA
 
         private static string GetErrorString(ASM7CMIF.E_CMIF_RET eRet, ushort usOperationCode)
         {
-            string strMessage = "TODO";
+            string strMessage = Properties.ASM7Strings.UnknownErrorCode;
             string strLastError = string.Empty;
 
             switch (eRet)

@@ -1013,6 +1013,7 @@ namespace ELTAZA
                     gObject1.ResetTransform();
                 }
             }
+            gObject1.Dispose();
         }
 
         /// <summary>
@@ -1168,6 +1169,7 @@ namespace ELTAZA
                     gObject2.ResetTransform();
                 }
             }
+            gObject2.Dispose();
         }
     }
 }
