@@ -1175,7 +1175,7 @@ namespace ELTAZA
                     }
                     else if (usOperationCode == 0x104D)
                     {
-                        strMessage = Properties.ASM7Strings.EltaZamInitAbort;
+                        strMessage = Properties.ASM7Strings.ParamInitAbort;
                     }
                     else if (usOperationCode == 0x104E)
                     {
@@ -1190,7 +1190,7 @@ namespace ELTAZA
                     }
                     else if (usOperationCode == 0x104D)
                     {
-                        strMessage = Properties.ASM7Strings.EltaZamInitFailed;
+                        strMessage = Properties.ASM7Strings.ParamInitFailed;
                     }
                     else if (usOperationCode == 0x104E)
                     {

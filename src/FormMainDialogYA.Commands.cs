@@ -27,7 +27,7 @@ namespace ELTAZA
                 if(retValue != E_SCTL_RET.SCTL_RET_RESULT_OK) 
                     logMessage(Utilities.eErrorType.ertERROR, string.Format(ELTAZA.Properties.Strings.CloseProjectFailed, retValue));
 
-                EltaZameter.Initialize();
+                Parameters.Initialize();
                 GeneralDeviceParam.setValidatedState(false);
                 MotorEncoderParam.setValidatedState(false);
                 IOPortTemplate.setValidatedState(false);
@@ -547,7 +547,7 @@ namespace ELTAZA
                             if (ret == E_SCTL_RET.SCTL_RET_RESULT_OK) {
 
                                 logMessage(Utilities.eErrorType.ertINFO, ELTAZA.Properties.Strings.ReadyForDisplay);
-                                EltaZameter.AssignParameterNames(m_tModuleDesc);
+                                Parameters.AssignParameterNames(m_tModuleDesc);
                             }
                             else {
                                 
@@ -899,7 +899,7 @@ namespace ELTAZA
                         if (groupName.Contains("Motor")) {
 
                             // check to find if any slot has config
-                            for (int i = 1; i <= EltaZameter.sltPrmtr.Length; ++i) {
+                            for (int i = 1; i <= Parameters.sltPrmtr.Length; ++i) {
 
                                 int nSafetyFunctionSelected = SlotTemplate.GetSelectedSafetyFunction(i);
                                 if (nSafetyFunctionSelected != 0) {

@@ -509,7 +509,7 @@ namespace ELTAZA
             }
             if (m_atSlots == null)
             {
-                m_atSlots = new SlotTemplate[EltaZameter.sltPrmtr.Length];
+                m_atSlots = new SlotTemplate[Parameters.sltPrmtr.Length];
                 for (int iSlotIndex = 0; iSlotIndex < m_atSlots.Length; iSlotIndex++)
                 {
                     m_atSlots[iSlotIndex] = null;

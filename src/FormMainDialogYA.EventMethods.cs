@@ -955,7 +955,7 @@ namespace ELTAZA
             List<string[]> tParamCmtList = new List<string[]>();
 
             // Go through all slot values
-            for (int i = 1; i <= EltaZameter.sltPrmtr.Length; ++i)
+            for (int i = 1; i <= Parameters.sltPrmtr.Length; ++i)
             {
                 tSafeTechParamList = SlotTemplate.GetUserInputValues(m_tModuleDesc.ModulName, i);
                 if (tSafeTechParamList != null)

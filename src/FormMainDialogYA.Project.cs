@@ -468,7 +468,7 @@ namespace ELTAZA
             bool bRet = false;
 
             // deinit the module and device parameters
-            EltaZameter.Initialize();
+            Parameters.Initialize();
 
             GeneralDeviceParam.setValidatedState(false);
             MotorEncoderParam.setValidatedState(false);
@@ -569,7 +569,7 @@ namespace ELTAZA
                     UncheckAllNodes(treeViewDevices);
 
                     // deinit the module and device parameters       
-                    EltaZameter.Initialize();
+                    Parameters.Initialize();
 
                     GeneralDeviceParam.setValidatedState(false);
                     MotorEncoderParam.setValidatedState(false);

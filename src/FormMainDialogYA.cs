@@ -232,7 +232,7 @@ namespace ELTAZA
             timerMainDlg.Interval = 200;
             timerMainDlg.Start();
 
-            EltaZameter.Initialize();
+            Parameters.Initialize();
             string strConfigFile = GetInputPath() + "\\" + m_IniFile.GetString(strSection, "ModuleConfigFile", "ASM7_ModuleConfig.xml");
             logMessage(eErrorType.INFO, Properties.Strings.ConfigPath + strConfigFile);
             if (!InitializeSCTL(strConfigFile, m_strManufacturer))

@@ -32,9 +32,9 @@ namespace ELTAZA
         private static string[][] GetNumDenParameters()
         {
             return new string[][] {
-                EltaZameter.Pc0072, EltaZameter.Pc0074, EltaZameter.Pc0076, EltaZameter.Pc0078,
-                EltaZameter.Pc007A, EltaZameter.Pc007C, EltaZameter.Pc007E, EltaZameter.Pc0080,
-                EltaZameter.Pc0082, EltaZameter.Pc0084, EltaZameter.Pc0086, EltaZameter.Pc0088 };
+                Parameters.Pc0072, Parameters.Pc0074, Parameters.Pc0076, Parameters.Pc0078,
+                Parameters.Pc007A, Parameters.Pc007C, Parameters.Pc007E, Parameters.Pc0080,
+                Parameters.Pc0082, Parameters.Pc0084, Parameters.Pc0086, Parameters.Pc0088 };
         }
 
         /// <summary>
@@ -43,9 +43,9 @@ namespace ELTAZA
         private static string[][] GetUnitParameters()
         {
             return new string[][] {
-                EltaZameter.Pc008A, EltaZameter.Pc008B, EltaZameter.Pc008C, EltaZameter.Pc008D,
-                EltaZameter.Pc008E, EltaZameter.Pc008F, EltaZameter.Pc0090, EltaZameter.Pc0091,
-                EltaZameter.Pc0092, EltaZameter.Pc0093, EltaZameter.Pc0094, EltaZameter.Pc0095 };
+                Parameters.Pc008A, Parameters.Pc008B, Parameters.Pc008C, Parameters.Pc008D,
+                Parameters.Pc008E, Parameters.Pc008F, Parameters.Pc0090, Parameters.Pc0091,
+                Parameters.Pc0092, Parameters.Pc0093, Parameters.Pc0094, Parameters.Pc0095 };
         }
 
         #endregion parameters

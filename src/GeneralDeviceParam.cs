@@ -287,13 +287,13 @@ namespace ELTAZA
             int checkValue;
             if (!(radioButtonFSoEmasterYes.Checked || radioButtonFSoEmasterNo.Checked))
             {
-                if (EltaZameter.Pc0070[1].Contains("0x"))
+                if (Parameters.Pc0070[1].Contains("0x"))
                 {
-                    checkValue = Convert.ToInt32(EltaZameter.Pc0070[1], 16);
+                    checkValue = Convert.ToInt32(Parameters.Pc0070[1], 16);
                 }
                 else
                 {
-                    checkValue = Convert.ToInt32(EltaZameter.Pc0070[1]);
+                    checkValue = Convert.ToInt32(Parameters.Pc0070[1]);
                 }
                 if (checkValue != 0)
                     return true;
@@ -386,9 +386,9 @@ namespace ELTAZA
         public string[] getUserUnits()
         {
             return new string[] {
-                (EltaZameter.Pc008A[1] + EltaZameter.Pc008B[1] + EltaZameter.Pc008C[1] + EltaZameter.Pc008D[1]).Trim(),
-                (EltaZameter.Pc008E[1] + EltaZameter.Pc008F[1] + EltaZameter.Pc0090[1] + EltaZameter.Pc0091[1]).Trim(),
-                (EltaZameter.Pc0092[1] + EltaZameter.Pc0093[1] + EltaZameter.Pc0094[1] + EltaZameter.Pc0095[1]).Trim()
+                (Parameters.Pc008A[1] + Parameters.Pc008B[1] + Parameters.Pc008C[1] + Parameters.Pc008D[1]).Trim(),
+                (Parameters.Pc008E[1] + Parameters.Pc008F[1] + Parameters.Pc0090[1] + Parameters.Pc0091[1]).Trim(),
+                (Parameters.Pc0092[1] + Parameters.Pc0093[1] + Parameters.Pc0094[1] + Parameters.Pc0095[1]).Trim()
             };
         }
 
@@ -399,13 +399,13 @@ namespace ELTAZA
             {
                 case 48:
                     {
-                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
+                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[0][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
                             bRet = false;
                         }
-                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
+                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[0][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi1, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
@@ -415,13 +415,13 @@ namespace ELTAZA
                     break;
                 case 49:
                     {
-                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
+                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[1][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi2, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
                             bRet = false;
                         }
-                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
+                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[1][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi3, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
@@ -431,13 +431,13 @@ namespace ELTAZA
                     break;
                 case 50:
                     {
-                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[2][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
+                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[2][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi4, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
                             bRet = false;
                         }
-                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[2][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
+                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[2][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi5, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
@@ -447,13 +447,13 @@ namespace ELTAZA
                     break;
                 case 51:
                     {
-                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[3][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
+                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[3][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi6, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
                             bRet = false;
                         }
-                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[3][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
+                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[3][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi7, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
@@ -463,13 +463,13 @@ namespace ELTAZA
                     break;
                 case 52:
                     {
-                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[4][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
+                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[4][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi8, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
                             bRet = false;
                         }
-                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[4][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
+                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[4][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi9, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
@@ -479,13 +479,13 @@ namespace ELTAZA
                     break;
                 case 53:
                     {
-                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[5][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
+                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[5][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi10, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
                             bRet = false;
                         }
-                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[5][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
+                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[5][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi11, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
@@ -495,13 +495,13 @@ namespace ELTAZA
                     break;
                 case 54:
                     {
-                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[6][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
+                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[6][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi12, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
                             bRet = false;
                         }
-                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[6][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
+                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[6][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi13, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
@@ -511,13 +511,13 @@ namespace ELTAZA
                     break;
                 case 55:
                     {
-                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[7][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
+                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[7][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi14, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
                             bRet = false;
                         }
-                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[7][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
+                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[7][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi15, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
@@ -527,13 +527,13 @@ namespace ELTAZA
                     break;
                 case 56:
                     {
-                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[8][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
+                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[8][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi16, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
                             bRet = false;
                         }
-                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[8][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
+                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[8][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi17, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
@@ -543,13 +543,13 @@ namespace ELTAZA
                     break;
                 case 57:
                     {
-                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[9][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
+                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[9][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 0)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi18, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
                             bRet = false;
                         }
-                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[9][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
+                        else if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[9][(int)SLTparameter.PORTA][1])).Substring(2), 16) < 7)
                         {
                             message = string.Format(Properties.ASM7Strings.InvalidConfigurationNNSlotX0IsConfiguredWi19, sltNmberWithLvAi);
                             MessageBox.Show(message, Properties.ASM7Strings.Error, buttonOK, iconError);
@@ -769,18 +769,18 @@ namespace ELTAZA
                                     strFSoEaddress_tmp = String.Format("0x{0}", cpy.ToString("X4", ci));
                                 }
                             }
-                            EltaZameter.Pc0070[1] = strFSoEaddress_tmp;
+                            Parameters.Pc0070[1] = strFSoEaddress_tmp;
                         }
                         else
                         {
-                            EltaZameter.Pc0070[1] = "0x0";
+                            Parameters.Pc0070[1] = "0x0";
                         }
-                        EltaZameter.Pc009E[1] = textBoxLVDDT.Text.Trim();
-                        UInt16 tmp = Convert.ToUInt16(EltaZameter.Pc0F37[1]);
+                        Parameters.Pc009E[1] = textBoxLVDDT.Text.Trim();
+                        UInt16 tmp = Convert.ToUInt16(Parameters.Pc0F37[1]);
                         UInt16 encFilter = Convert.ToUInt16(textBoxEncoderFilter.Text.Trim());
                         tmp &= 255 << 8;//Upper 8 Bits kommen aus Memory, lower 8 Bits werden neu überschrieben
                         tmp |= encFilter;
-                        EltaZameter.Pc0F37[1] = tmp.ToString();
+                        Parameters.Pc0F37[1] = tmp.ToString();
                         projectDescription = textBoxPrjctDesc.Text.Trim();
                         if (projectDescription != m_tProject.m_Description)
                         {
@@ -838,11 +838,11 @@ namespace ELTAZA
         public static List<string[]> GetUserInputValues()
         {
             List<string[]> strArray = new List<string[]>();
-            if (EltaZameter.sltPrmtr != null)
+            if (Parameters.sltPrmtr != null)
             {
-                strArray.Add(EltaZameter.Pc0070);
-                strArray.Add(EltaZameter.Pc009E);
-                strArray.Add(EltaZameter.Pc0F37);
+                strArray.Add(Parameters.Pc0070);
+                strArray.Add(Parameters.Pc009E);
+                strArray.Add(Parameters.Pc0F37);
             }
             return strArray;
         }
@@ -854,650 +854,650 @@ namespace ELTAZA
                 switch (m_tProject.m_Parameters[i].m_ParamIdent)
                 {
                     case 80:
-                        EltaZameter.Pc0050[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0050[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);                        
+                        Parameters.Pc0050[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0050[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);                        
                         break;
                     case 81:
-                        EltaZameter.Pc0051[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0051[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 90:
-                        EltaZameter.Pc005A[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc005A[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc005A[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc005A[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 92:
-                        EltaZameter.Pc005C[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc005C[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 96:
-                        EltaZameter.Pc0060[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0060[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0060[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0060[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 98:
-                        EltaZameter.Pc0062[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0062[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 99:
-                        EltaZameter.Pc0063[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0063[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 101:
-                        EltaZameter.Pc0065[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0065[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 102:
-                        EltaZameter.Pc0066[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0066[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 104:
-                        EltaZameter.Pc0068[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0068[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 105:
-                        EltaZameter.Pc0069[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0069[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0069[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0069[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 106:
-                        EltaZameter.Pc006A[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc006A[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 107:
-                        EltaZameter.Pc006B[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc006B[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 108:
-                        EltaZameter.Pc006C[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc006C[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc006C[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc006C[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 109:
-                        EltaZameter.Pc006D[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc006D[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 111:
-                        EltaZameter.Pc006F[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc006F[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 112:
-                        EltaZameter.Pc0070[1] = "0x" + m_tProject.m_Parameters[i].m_iSelectedValue.ToString("X4");
+                        Parameters.Pc0070[1] = "0x" + m_tProject.m_Parameters[i].m_iSelectedValue.ToString("X4");
                         break;
                     case 114:
-                        EltaZameter.Pc0072[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0072[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0072[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0072[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 116:
-                        EltaZameter.Pc0074[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0074[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0074[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0074[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 118:
-                        EltaZameter.Pc0076[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0076[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0076[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0076[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 120:
-                        EltaZameter.Pc0078[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0078[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0078[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0078[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 122:
-                        EltaZameter.Pc007A[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc007A[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc007A[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc007A[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 124:
-                        EltaZameter.Pc007C[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc007C[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc007C[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc007C[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 126:
-                        EltaZameter.Pc007E[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc007E[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc007E[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc007E[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 128:
-                        EltaZameter.Pc0080[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0080[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0080[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0080[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 130:
-                        EltaZameter.Pc0082[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0082[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0082[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0082[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 132:
-                        EltaZameter.Pc0084[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0084[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0084[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0084[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 134:
-                        EltaZameter.Pc0086[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0086[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0086[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0086[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 136:
-                        EltaZameter.Pc0088[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0088[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0088[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0088[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 138:
-                        EltaZameter.Pc008A[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
-                        EltaZameter.Pc008A[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc008A[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc008A[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 139:
-                        EltaZameter.Pc008B[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc008B[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
                         break;
                     case 140:
-                        EltaZameter.Pc008C[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc008C[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
                         break;
                     case 141:
-                        EltaZameter.Pc008D[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc008D[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
                         break;
                     case 142:
-                        EltaZameter.Pc008E[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc008E[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
                         break;
                     case 143:
-                        EltaZameter.Pc008F[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc008F[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
                         break;
                     case 144:
-                        EltaZameter.Pc0090[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc0090[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
                         break;
                     case 145:
-                        EltaZameter.Pc0091[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc0091[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
                         break;
                     case 146:
-                        EltaZameter.Pc0092[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc0092[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
                         break;
                     case 147:
-                        EltaZameter.Pc0093[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc0093[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
                         break;
                     case 148:
-                        EltaZameter.Pc0094[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc0094[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
                         break;
                     case 149:
-                        EltaZameter.Pc0095[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
+                        Parameters.Pc0095[1] = m_tProject.m_Parameters[i].m_sSelectedValue;
                         break;
                     case 150:
-                        EltaZameter.Pc0096[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc0096[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc0096[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0096[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 151:
-                        EltaZameter.Pc0097[1] = Convert.ToString((UInt32)m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0097[1] = Convert.ToString((UInt32)m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 153:
-                        EltaZameter.Pc0099[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0099[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 154:
-                        EltaZameter.Pc009A[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc009A[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc009A[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc009A[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 156:
-                        EltaZameter.Pc009C[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc009C[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc009C[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc009C[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 158:
-                        EltaZameter.Pc009E[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc009E[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 159:
-                        EltaZameter.Pc009F[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc009F[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 192:
-                        EltaZameter.Pc00C0[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00C0[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 193:
-                        EltaZameter.Pc00C1[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00C1[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 194:
-                        EltaZameter.Pc00C2[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00C2[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 195:
-                        EltaZameter.Pc00C3[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00C3[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 200:
-                        EltaZameter.Pc00C8[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00C8[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 201:
-                        EltaZameter.Pc00C9[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00C9[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 202:
-                        EltaZameter.Pc00CA[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00CA[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 203:
-                        EltaZameter.Pc00CB[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00CB[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 208:
-                        EltaZameter.Pc00D0[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00D0[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 209:
-                        EltaZameter.Pc00D1[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00D1[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 210:
-                        EltaZameter.Pc00D2[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00D2[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 211:
-                        EltaZameter.Pc00D3[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00D3[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 216:
-                        EltaZameter.Pc00D8[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00D8[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 217:
-                        EltaZameter.Pc00D9[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00D9[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 218:
-                        EltaZameter.Pc00DA[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00DA[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 219:
-                        EltaZameter.Pc00DB[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00DB[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 224:
-                        EltaZameter.Pc00E0[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00E0[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 225:
-                        EltaZameter.Pc00E1[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00E1[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 226:
-                        EltaZameter.Pc00E2[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00E2[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 232:
-                        EltaZameter.Pc00E8[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00E8[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 233:
-                        EltaZameter.Pc00E9[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00E9[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 234:
-                        EltaZameter.Pc00EA[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00EA[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 236:
-                        EltaZameter.Pc00EC[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00EC[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 240:
-                        EltaZameter.Pc00F0[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
-                        EltaZameter.Pc00F0[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
+                        Parameters.Pc00F0[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc00F0[2] = Convert.ToString(m_tProject.m_Parameters[i].m_sParamFormula);
                         break;
                     case 256:
-                        EltaZameter.Pc0100[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0100[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 257:
-                        EltaZameter.Pc0101[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0101[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 258:
-                        EltaZameter.Pc0102[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0102[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 259:
-                        EltaZameter.Pc0103[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0103[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 260:
-                        EltaZameter.Pc0104[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0104[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 768:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 769:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 784:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 785:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 786:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 788:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 790:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 792:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 794:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 796:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 798:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 799:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 800:
-                        EltaZameter.sltPrmtr[0][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[0][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 896:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 897:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 912:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 913:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 914:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 916:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 918:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 920:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 922:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 924:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 926:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 927:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 928:
-                        EltaZameter.sltPrmtr[1][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[1][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1024:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1025:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1040:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1041:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1042:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1044:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1046:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1048:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1050:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1052:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1054:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1055:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1056:
-                        EltaZameter.sltPrmtr[2][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[2][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1152:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1153:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1168:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1169:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1170:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1172:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1174:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1176:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1178:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1180:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1182:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1183:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1184:
-                        EltaZameter.sltPrmtr[3][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[3][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1280:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1281:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1296:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1297:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1298:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1300:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1302:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1304:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1306:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1308:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1310:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1311:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1312:
-                        EltaZameter.sltPrmtr[4][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[4][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1408:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1409:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1424:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1425:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1426:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1428:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1430:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1432:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1434:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1436:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1438:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1439:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1440:
-                        EltaZameter.sltPrmtr[5][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[5][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1536:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1537:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1552:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1553:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1554:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1556:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1558:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1560:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1562:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1564:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1566:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1567:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1568:
-                        EltaZameter.sltPrmtr[6][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[6][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1664:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1665:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1680:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1681:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1682:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1684:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1686:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1688:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1690:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1692:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1694:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1695:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1696:
-                        EltaZameter.sltPrmtr[7][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[7][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1792:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1793:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1808:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1809:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1810:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1812:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1814:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1816:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1818:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1820:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1822:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1823:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1824:
-                        EltaZameter.sltPrmtr[8][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[8][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1920:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.PORTA][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1921:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.PORTB][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1936:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.PORTC][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1937:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.PORTD][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1938:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.PORTE][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1940:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.PORTF][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1942:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.PORTG][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1944:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.POSUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1946:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.VELUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1948:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.ACCUNIT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1950:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.E1CONST][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1951:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.E1DIRCT][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 1952:
-                        EltaZameter.sltPrmtr[9][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.sltPrmtr[9][(int)SLTparameter.STOPREACTION][1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     case 3895:
-                        EltaZameter.Pc0F37[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
+                        Parameters.Pc0F37[1] = Convert.ToString(m_tProject.m_Parameters[i].m_iSelectedValue);
                         break;
                     default:
                         //Since we are working on a slot based parameter system we need to check for parameters that do have parameter numbers in memory
@@ -1528,23 +1528,23 @@ namespace ELTAZA
                     radioButtonFSoEmasterNo.Checked = false;
                     textBoxFSoEaddress.Enabled = false;
                     groupBoxFSoEaddress.Visible = false;
-                    textBoxLVDDT.Text = EltaZameter.Pc009E[1];
-                    UInt16 gasfd = Convert.ToUInt16(EltaZameter.Pc0F37[1]);
-                    textBoxEncoderFilter.Text = (gasfd & 0x00FF).ToString();
+                    textBoxLVDDT.Text = Parameters.Pc009E[1];
+                    UInt16 usEncoderFilter = Convert.ToUInt16(Parameters.Pc0F37[1]);
+                    textBoxEncoderFilter.Text = (usEncoderFilter & 0x00FF).ToString();
                 }
             }
             if (s_bReloadData || openExisting)
             {
-                textBoxFSoEaddress.Text = EltaZameter.Pc0070[1];
+                textBoxFSoEaddress.Text = Parameters.Pc0070[1];
 
                 int iParam;
-                if (EltaZameter.Pc0070[1].Contains("0x"))
+                if (Parameters.Pc0070[1].Contains("0x"))
                 {
-                    iParam = Convert.ToInt32(EltaZameter.Pc0070[1], 16);
+                    iParam = Convert.ToInt32(Parameters.Pc0070[1], 16);
                 }
                 else
                 {
-                    iParam = Convert.ToInt32(EltaZameter.Pc0070[1]);
+                    iParam = Convert.ToInt32(Parameters.Pc0070[1]);
                 }
                 if (iParam == 0)
                 {
@@ -1559,10 +1559,10 @@ namespace ELTAZA
 
                 this.radioButtonFSoEmasterYes.Enabled = false;
                 this.radioButtonFSoEmasterNo.Enabled = false;
-                textBoxLVDDT.Text = EltaZameter.Pc009E[1];
+                textBoxLVDDT.Text = Parameters.Pc009E[1];
 
-                UInt16 gasfd = Convert.ToUInt16(EltaZameter.Pc0F37[1]);
-                textBoxEncoderFilter.Text = (gasfd & 0x00FF).ToString();
+                UInt16 usEncoderFilter = Convert.ToUInt16(Parameters.Pc0F37[1]);
+                textBoxEncoderFilter.Text = (usEncoderFilter & 0x00FF).ToString();
             }
 
 
@@ -1617,13 +1617,13 @@ namespace ELTAZA
             bool boolLvFound = false;
             for (int i = 0; i < 10; i++)
             {
-                if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[i][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 12 ||
-                    Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[i][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 16)
+                if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[i][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 12 ||
+                    Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[i][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 16)
                 {
                     boolLvFound = true;
                     for (int j = 0; j < 10; j++)
                     {
-                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[j][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 18)
+                        if (Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[j][(int)SLTparameter.PORTA][1])).Substring(2), 16) == 18)
                         {
                             foundSCA_SLPpair = true;
                             break;
@@ -1649,9 +1649,9 @@ namespace ELTAZA
         {
             bool bRet = false;
             // plausibility check slot 1
-            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
+            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[0][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
             {
-                bRet = checkLvPlausibilty(EltaZameter.sltPrmtr[0][(int)SLTparameter.PORTB][1], 1);
+                bRet = checkLvPlausibilty(Parameters.sltPrmtr[0][(int)SLTparameter.PORTB][1], 1);
                 if (!bRet)
                 {
                     return false;
@@ -1659,9 +1659,9 @@ namespace ELTAZA
             }
 
             // plausibility check slot 2
-            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
+            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[1][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
             {
-                bRet = checkLvPlausibilty(EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTB][1], 2);
+                bRet = checkLvPlausibilty(Parameters.sltPrmtr[1][(int)SLTparameter.PORTB][1], 2);
                 if (!bRet)
                 {
                     return false;
@@ -1669,9 +1669,9 @@ namespace ELTAZA
             }
 
             // plausibility check slot 3
-            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[2][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
+            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[2][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
             {
-                bRet = checkLvPlausibilty(EltaZameter.sltPrmtr[2][(int)SLTparameter.PORTB][1], 3);
+                bRet = checkLvPlausibilty(Parameters.sltPrmtr[2][(int)SLTparameter.PORTB][1], 3);
                 if (!bRet)
                 {
                     return false;
@@ -1679,9 +1679,9 @@ namespace ELTAZA
             }
 
             // plausibility check slot 4
-            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[3][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
+            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[3][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
             {
-                bRet = checkLvPlausibilty(EltaZameter.sltPrmtr[3][(int)SLTparameter.PORTB][1], 4);
+                bRet = checkLvPlausibilty(Parameters.sltPrmtr[3][(int)SLTparameter.PORTB][1], 4);
                 if (!bRet)
                 {
                     return false;
@@ -1689,9 +1689,9 @@ namespace ELTAZA
             }
 
             // plausibility check slot 5
-            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[4][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
+            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[4][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
             {
-                bRet = checkLvPlausibilty(EltaZameter.sltPrmtr[4][(int)SLTparameter.PORTB][1], 5);
+                bRet = checkLvPlausibilty(Parameters.sltPrmtr[4][(int)SLTparameter.PORTB][1], 5);
                 if (!bRet)
                 {
                     return false;
@@ -1699,9 +1699,9 @@ namespace ELTAZA
             }
 
             // plausibility check slot 6
-            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[5][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
+            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[5][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
             {
-                bRet = checkLvPlausibilty(EltaZameter.sltPrmtr[5][(int)SLTparameter.PORTB][1], 6);
+                bRet = checkLvPlausibilty(Parameters.sltPrmtr[5][(int)SLTparameter.PORTB][1], 6);
                 if (!bRet)
                 {
                     return false;
@@ -1709,9 +1709,9 @@ namespace ELTAZA
             }
 
             // plausibility check slot 7
-            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[6][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
+            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[6][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
             {
-                bRet = checkLvPlausibilty(EltaZameter.sltPrmtr[6][(int)SLTparameter.PORTB][1], 7);
+                bRet = checkLvPlausibilty(Parameters.sltPrmtr[6][(int)SLTparameter.PORTB][1], 7);
                 if (!bRet)
                 {
                     return false;
@@ -1719,9 +1719,9 @@ namespace ELTAZA
             }
 
             // plausibility check slot 8
-            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[7][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
+            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[7][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
             {
-                bRet = checkLvPlausibilty(EltaZameter.sltPrmtr[7][(int)SLTparameter.PORTB][1], 8);
+                bRet = checkLvPlausibilty(Parameters.sltPrmtr[7][(int)SLTparameter.PORTB][1], 8);
                 if (!bRet)
                 {
                     return false;
@@ -1730,9 +1730,9 @@ namespace ELTAZA
 
 
             // plausibility check slot 9
-            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[8][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
+            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[8][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
             {
-                bRet = checkLvPlausibilty(EltaZameter.sltPrmtr[8][(int)SLTparameter.PORTB][1], 9);
+                bRet = checkLvPlausibilty(Parameters.sltPrmtr[8][(int)SLTparameter.PORTB][1], 9);
                 if (!bRet)
                 {
                     return false;
@@ -1740,9 +1740,9 @@ namespace ELTAZA
             }
 
             // plausibility check slot 10
-            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.sltPrmtr[9][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
+            if (!(Convert.ToUInt16(GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.sltPrmtr[9][(int)SLTparameter.PORTB][1])).Substring(2), 16) < 48))
             {
-                bRet = checkLvPlausibilty(EltaZameter.sltPrmtr[9][(int)SLTparameter.PORTB][1], 10);
+                bRet = checkLvPlausibilty(Parameters.sltPrmtr[9][(int)SLTparameter.PORTB][1], 10);
                 if (!bRet)
                 {
                     return false;

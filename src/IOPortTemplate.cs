@@ -84,19 +84,19 @@ namespace ELTAZA
         private static string[][][] GetPortParameters()
         {
             return new[] {
-                new[] { EltaZameter.Pc00C0, EltaZameter.Pc00C1, EltaZameter.Pc00C2, EltaZameter.Pc00C3 },
-                new[] { EltaZameter.Pc00C8, EltaZameter.Pc00C9, EltaZameter.Pc00CA, EltaZameter.Pc00CB },
-                new[] { EltaZameter.Pc00D0, EltaZameter.Pc00D1, EltaZameter.Pc00D2, EltaZameter.Pc00D3 },
-                new[] { EltaZameter.Pc00D8, EltaZameter.Pc00D9, EltaZameter.Pc00DA, EltaZameter.Pc00DB },
-                new[] { EltaZameter.Pc00E0, EltaZameter.Pc00E1, EltaZameter.Pc00E2, null },
-                new[] { EltaZameter.Pc00E8, EltaZameter.Pc00E9, EltaZameter.Pc00EA, EltaZameter.Pc00EC },
-                new[] { EltaZameter.Pc00F0, null, null, null } };
+                new[] { Parameters.Pc00C0, Parameters.Pc00C1, Parameters.Pc00C2, Parameters.Pc00C3 },
+                new[] { Parameters.Pc00C8, Parameters.Pc00C9, Parameters.Pc00CA, Parameters.Pc00CB },
+                new[] { Parameters.Pc00D0, Parameters.Pc00D1, Parameters.Pc00D2, Parameters.Pc00D3 },
+                new[] { Parameters.Pc00D8, Parameters.Pc00D9, Parameters.Pc00DA, Parameters.Pc00DB },
+                new[] { Parameters.Pc00E0, Parameters.Pc00E1, Parameters.Pc00E2, null },
+                new[] { Parameters.Pc00E8, Parameters.Pc00E9, Parameters.Pc00EA, Parameters.Pc00EC },
+                new[] { Parameters.Pc00F0, null, null, null } };
         }
 
         public static List<string[]> GetUserInputValues()
         {
             List<string[]> lstValues = new List<string[]>();
-            if (EltaZameter.sltPrmtr != null)
+            if (Parameters.sltPrmtr != null)
             {
                 foreach (string[][] aPort in GetPortParameters())
                 {
@@ -140,7 +140,7 @@ namespace ELTAZA
             m_tGenDevParam.PortFAnalogStatus(comboBoxPortF.SelectedIndex == CFG_ANALOG);
         }
 
-        /// <summary>Checks the inputs and takes them into EltaZameter; the confirm list of the group commits them into the project.</summary>
+        /// <summary>Checks the inputs and takes them into Parameters; the confirm list of the group commits them into the project.</summary>
         public bool CheckAndCommit()
         {
             string[,] astrNames = {

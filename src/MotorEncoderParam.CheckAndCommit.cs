@@ -167,8 +167,8 @@ namespace ELTAZA
                         MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                         return false;
                     }
-                    EltaZameter.Pc0072[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
-                    EltaZameter.Pc0074[2] = Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL2Output);
+                    Parameters.Pc0072[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
+                    Parameters.Pc0074[2] = Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL2Output);
 
                     liNumeratorVelocityEncoder1 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * (double)uiGbSIL2Input);
                     if (liNumeratorVelocityEncoder1 < 1 || liNumeratorVelocityEncoder1 > Math.Pow(2.0, 30.0))
@@ -209,8 +209,8 @@ namespace ELTAZA
                         MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                         return false;
                     }
-                    EltaZameter.Pc007A[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
-                    EltaZameter.Pc007C[2] = Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL2Output);
+                    Parameters.Pc007A[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
+                    Parameters.Pc007C[2] = Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL2Output);
 
                     liNumeratorAccelerationEncoder1 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * (double)uiGbSIL2Input);
                     if (liNumeratorAccelerationEncoder1 < 1 || liNumeratorAccelerationEncoder1 > Math.Pow(2.0, 30.0))
@@ -247,8 +247,8 @@ namespace ELTAZA
                         MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                         return false;
                     }
-                    EltaZameter.Pc0082[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
-                    EltaZameter.Pc0084[2] = "10000*" + Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL2Output);
+                    Parameters.Pc0082[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
+                    Parameters.Pc0084[2] = "10000*" + Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL2Output);
 
                     // Carriage encoder settings for Option Card (incl. Fullclosed Mode)
                     if (radioButtonSIL3andFC.Checked || radioButtonSIL3Only.Checked)
@@ -344,8 +344,8 @@ namespace ELTAZA
                             MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                             return false;
                         }
-                        EltaZameter.Pc0076[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL3Input);
-                        EltaZameter.Pc0078[2] = Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL3Output);
+                        Parameters.Pc0076[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL3Input);
+                        Parameters.Pc0078[2] = Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL3Output);
 
                         liNumeratorVelocityEncoder2 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * (double)uiGbSIL3Input);
                         if (liNumeratorVelocityEncoder2 < 1 || liNumeratorVelocityEncoder2 > Math.Pow(2.0, 30.0))
@@ -383,8 +383,8 @@ namespace ELTAZA
                             return false;
                         }
 
-                        EltaZameter.Pc007E[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL3Input);
-                        EltaZameter.Pc0080[2] = Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL3Output);
+                        Parameters.Pc007E[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL3Input);
+                        Parameters.Pc0080[2] = Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL3Output);
 
                         liNumeratorAccelerationEncoder2 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * (double)uiGbSIL3Input);
                         if (liNumeratorAccelerationEncoder2 < 1 || liNumeratorAccelerationEncoder2 > Math.Pow(2.0, 30.0))
@@ -421,8 +421,8 @@ namespace ELTAZA
                             MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                             return false;
                         }
-                        EltaZameter.Pc0086[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL3Input);
-                        EltaZameter.Pc0088[2] = "10000*" + Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL3Output);
+                        Parameters.Pc0086[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL3Input);
+                        Parameters.Pc0088[2] = "10000*" + Convert.ToString(liRotaryAppScale) + "*" + Convert.ToString(uiGbSIL3Output);
                     }
                 }
                 else if (radioButtonLinearApp.Checked)//	linear application
@@ -531,8 +531,8 @@ namespace ELTAZA
                             MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                             return false;
                         }
-                        EltaZameter.Pc0072[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
-                        EltaZameter.Pc0074[2] = Convert.ToString(linearFeed) + "*" + Convert.ToString(uiGbSIL2Output);
+                        Parameters.Pc0072[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
+                        Parameters.Pc0074[2] = Convert.ToString(linearFeed) + "*" + Convert.ToString(uiGbSIL2Output);
 
                         liNumeratorVelocityEncoder1 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * uiGbSIL2Input);
                         if (liNumeratorVelocityEncoder1 < 1 || liNumeratorVelocityEncoder1 > Math.Pow(2.0, 30.0))
@@ -562,8 +562,8 @@ namespace ELTAZA
                             MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                             return false;
                         }
-                        EltaZameter.Pc007A[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
-                        EltaZameter.Pc007C[2] = Convert.ToString(linearFeed) + "/" + Convert.ToString(lfLinearFeed) + "*" + Convert.ToString(uiGbSIL2Output);
+                        Parameters.Pc007A[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
+                        Parameters.Pc007C[2] = Convert.ToString(linearFeed) + "/" + Convert.ToString(lfLinearFeed) + "*" + Convert.ToString(uiGbSIL2Output);
 
                         liNumeratorAccelerationEncoder1 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * uiGbSIL2Input);
                         if (liNumeratorAccelerationEncoder1 < 1 || liNumeratorAccelerationEncoder1 > Math.Pow(2.0, 30.0))
@@ -592,8 +592,8 @@ namespace ELTAZA
                             MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                             return false;
                         }
-                        EltaZameter.Pc0082[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
-                        EltaZameter.Pc0084[2] = "10000*(" + Convert.ToString(linearFeed) + "/" + Convert.ToString(lfLinearFeed) + ")*" + Convert.ToString(uiGbSIL2Output);
+                        Parameters.Pc0082[2] = "2^" + Convert.ToString(lui64Exp) + "*" + Convert.ToString(uiGbSIL2Input);
+                        Parameters.Pc0084[2] = "10000*(" + Convert.ToString(linearFeed) + "/" + Convert.ToString(lfLinearFeed) + ")*" + Convert.ToString(uiGbSIL2Output);
 
 
                         // Carriage encoder settings for Option Card (incl. Fullclosed Mode)
@@ -627,8 +627,8 @@ namespace ELTAZA
                                 MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                                 return false;
                             }
-                            EltaZameter.Pc0076[2] = "2^" + Convert.ToString(lui64Exp);
-                            EltaZameter.Pc0078[2] = textBoxScalePitchSIL3.Text + "*0.01";
+                            Parameters.Pc0076[2] = "2^" + Convert.ToString(lui64Exp);
+                            Parameters.Pc0078[2] = textBoxScalePitchSIL3.Text + "*0.01";
 
                             liNumeratorVelocityEncoder2 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * 1000);
                             if (liNumeratorVelocityEncoder2 < 1 || liNumeratorVelocityEncoder2 > Math.Pow(2.0, 30.0))
@@ -657,8 +657,8 @@ namespace ELTAZA
                                 MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                                 return false;
                             }
-                            EltaZameter.Pc007E[2] = "2^" + Convert.ToString(lui64Exp);
-                            EltaZameter.Pc0080[2] = textBoxScalePitchSIL3.Text + "*0.01";
+                            Parameters.Pc007E[2] = "2^" + Convert.ToString(lui64Exp);
+                            Parameters.Pc0080[2] = textBoxScalePitchSIL3.Text + "*0.01";
 
                             liNumeratorAccelerationEncoder2 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * 1000);
                             if (liNumeratorAccelerationEncoder2 < 1 || liNumeratorAccelerationEncoder2 > Math.Pow(2.0, 30.0))
@@ -687,8 +687,8 @@ namespace ELTAZA
                                 MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                                 return false;
                             }
-                            EltaZameter.Pc0086[2] = "2^" + Convert.ToString(lui64Exp);
-                            EltaZameter.Pc0088[2] = "10000*" + textBoxScalePitchSIL3.Text + "*0.01";
+                            Parameters.Pc0086[2] = "2^" + Convert.ToString(lui64Exp);
+                            Parameters.Pc0088[2] = "10000*" + textBoxScalePitchSIL3.Text + "*0.01";
                         }
                     }
                     else if (radioButtonLinearMotor.Checked)
@@ -734,8 +734,8 @@ namespace ELTAZA
                             MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                             return false;
                         }
-                        EltaZameter.Pc0072[2] = "2^" + Convert.ToString(lui64Exp);
-                        EltaZameter.Pc0074[2] = textBoxScalePitchSIL2.Text + "/" + Convert.ToString(liLinearAppScale);
+                        Parameters.Pc0072[2] = "2^" + Convert.ToString(lui64Exp);
+                        Parameters.Pc0074[2] = textBoxScalePitchSIL2.Text + "/" + Convert.ToString(liLinearAppScale);
 
                         liNumeratorVelocityEncoder1 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * 1000);
                         if (liNumeratorVelocityEncoder1 < 1 || liNumeratorVelocityEncoder1 > Math.Pow(2.0, 30.0))
@@ -764,8 +764,8 @@ namespace ELTAZA
                             MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                             return false;
                         }
-                        EltaZameter.Pc007A[2] = "2^" + Convert.ToString(lui64Exp);
-                        EltaZameter.Pc007C[2] = textBoxScalePitchSIL2.Text + "*0.01";
+                        Parameters.Pc007A[2] = "2^" + Convert.ToString(lui64Exp);
+                        Parameters.Pc007C[2] = textBoxScalePitchSIL2.Text + "*0.01";
 
                         liNumeratorAccelerationEncoder1 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * 1000);
                         if (liNumeratorAccelerationEncoder1 < 1 || liNumeratorAccelerationEncoder1 > Math.Pow(2.0, 30.0))
@@ -794,8 +794,8 @@ namespace ELTAZA
                             MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                             return false;
                         }
-                        EltaZameter.Pc0082[2] = "2^" + Convert.ToString(lui64Exp);
-                        EltaZameter.Pc0084[2] = "10000*" + textBoxScalePitchSIL2.Text + "*0.01";
+                        Parameters.Pc0082[2] = "2^" + Convert.ToString(lui64Exp);
+                        Parameters.Pc0084[2] = "10000*" + textBoxScalePitchSIL2.Text + "*0.01";
 
                         // Carriage encoder settings for Option Card (incl. Fullclosed Mode)
                         if (radioButtonSIL3andFC.Checked || radioButtonSIL3Only.Checked)
@@ -828,8 +828,8 @@ namespace ELTAZA
                                 MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                                 return false;
                             }
-                            EltaZameter.Pc0076[2] = "2^" + Convert.ToString(lui64Exp);
-                            EltaZameter.Pc0078[2] = textBoxScalePitchSIL3.Text + "*0.01";
+                            Parameters.Pc0076[2] = "2^" + Convert.ToString(lui64Exp);
+                            Parameters.Pc0078[2] = textBoxScalePitchSIL3.Text + "*0.01";
 
                             liNumeratorVelocityEncoder2 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * 1000);
                             if (liNumeratorVelocityEncoder2 < 1 || liNumeratorVelocityEncoder2 > Math.Pow(2.0, 30.0))
@@ -858,8 +858,8 @@ namespace ELTAZA
                                 MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                                 return false;
                             }
-                            EltaZameter.Pc007E[2] = "2^" + Convert.ToString(lui64Exp);
-                            EltaZameter.Pc0080[2] = textBoxScalePitchSIL3.Text + "*0.01";
+                            Parameters.Pc007E[2] = "2^" + Convert.ToString(lui64Exp);
+                            Parameters.Pc0080[2] = textBoxScalePitchSIL3.Text + "*0.01";
 
                             liNumeratorAccelerationEncoder2 = Convert.ToUInt32(Math.Pow(2.0, lui64Exp) * 1000);
                             if (liNumeratorAccelerationEncoder2 < 1 || liNumeratorAccelerationEncoder2 > Math.Pow(2.0, 30.0))
@@ -888,8 +888,8 @@ namespace ELTAZA
                                 MessageBox.Show(message, ASM7Strings.Error, buttonOK, iconError);
                                 return false;
                             }
-                            EltaZameter.Pc0086[2] = "2^" + Convert.ToString(lui64Exp);
-                            EltaZameter.Pc0088[2] = "10000*" + textBoxScalePitchSIL3.Text + "*0.01";
+                            Parameters.Pc0086[2] = "2^" + Convert.ToString(lui64Exp);
+                            Parameters.Pc0088[2] = "10000*" + textBoxScalePitchSIL3.Text + "*0.01";
                         }
                     }
                 }
@@ -923,15 +923,15 @@ namespace ELTAZA
             // F010 Application Type
             if (radioButtonRotaryApp.Checked)
             {
-                EltaZameter.Pc0050[2] = "rotaryApp";
+                Parameters.Pc0050[2] = "rotaryApp";
             }
             else if (radioButtonLinearApp.Checked)
             {
-                EltaZameter.Pc0050[2] = "linearApp";
+                Parameters.Pc0050[2] = "linearApp";
             }
             else
             {
-                EltaZameter.Pc0050[2] = "";
+                Parameters.Pc0050[2] = "";
             }
 
             UInt16 usTemp = 0;
@@ -947,8 +947,8 @@ namespace ELTAZA
             // byte4.0-3: Motor type - set automatic in SetMotorType()
             // byte4.4: Motor DIR
             // byte4.5-7: reserved
-            EltaZameter.Pc0050[1] = usTemp.ToString();
-            EltaZameter.Pc0051[1] = GetEncoderValue(0, "051", lEncoderGroup, lsEncoderTypeSIL2).ToString();
+            Parameters.Pc0050[1] = usTemp.ToString();
+            Parameters.Pc0051[1] = GetEncoderValue(0, "051", lEncoderGroup, lsEncoderTypeSIL2).ToString();
 
             // F05A Additional Option Code
             UInt16 usValue1 = 0;
@@ -973,42 +973,42 @@ namespace ELTAZA
 
             // byte4.0-1: 0=none, 1=SIL3&FC, 2=SIL3only
             // byte4.4: Encoder DIR (depends from INV Unit)
-            EltaZameter.Pc005A[1] = usValue1.ToString();
+            Parameters.Pc005A[1] = usValue1.ToString();
 
-            UInt16 usValue3 = Convert.ToUInt16(EltaZameter.Pc0F37[1]); // MEXE Option F No. 24 (2416-2417)
+            UInt16 usValue3 = Convert.ToUInt16(Parameters.Pc0F37[1]); // MEXE Option F No. 24 (2416-2417)
             usValue3 &= 0xF0FF;
             usValue3 |= usValue2;
 
-            EltaZameter.Pc0F37[1] = usValue3.ToString();
+            Parameters.Pc0F37[1] = usValue3.ToString();
 
             // F05B Additional Option Code
             if (comboBoxEncoderTypeSIL3.SelectedIndex >= 0 && comboBoxEncoderTypeSIL3.SelectedItem != null)
             {
-                EltaZameter.Pc005A[2] = lsEncoderTypeSIL3; // THE CODE IS NEED !!!!! FOR FUNCTION "GetEncoderResolution()"
+                Parameters.Pc005A[2] = lsEncoderTypeSIL3; // THE CODE IS NEED !!!!! FOR FUNCTION "GetEncoderResolution()"
                 // F05C Encoder Resolution Setting
                 if (radioButtonRotaryApp.Checked)
                 {
-                    EltaZameter.Pc005C[1] = GetEncoderValue(0, "05C", eEncoderGroup.eRotaryExternal, lsEncoderTypeSIL3).ToString();
+                    Parameters.Pc005C[1] = GetEncoderValue(0, "05C", eEncoderGroup.eRotaryExternal, lsEncoderTypeSIL3).ToString();
                 }
                 else if (radioButtonLinearApp.Checked)
                 {
-                    EltaZameter.Pc005C[1] = GetEncoderValue(0, "05C", eEncoderGroup.eLinearExternal, lsEncoderTypeSIL3).ToString();
+                    Parameters.Pc005C[1] = GetEncoderValue(0, "05C", eEncoderGroup.eLinearExternal, lsEncoderTypeSIL3).ToString();
                 }
             }
             else
             {
-                EltaZameter.Pc005C[1] = "0";
-                EltaZameter.Pc005A[2] = "";
+                Parameters.Pc005C[1] = "0";
+                Parameters.Pc005A[2] = "";
             }
             // F060 Encoder
-            EltaZameter.Pc0060[1] = GetEncoderValue(0, "060", lEncoderGroup, lsEncoderTypeSIL2).ToString();
-            EltaZameter.Pc0060[2] = lsEncoderTypeSIL2; // THE CODE IS NEED !!!!! FOR FUNCTION "GetEncoderResolution()"
+            Parameters.Pc0060[1] = GetEncoderValue(0, "060", lEncoderGroup, lsEncoderTypeSIL2).ToString();
+            Parameters.Pc0060[2] = lsEncoderTypeSIL2; // THE CODE IS NEED !!!!! FOR FUNCTION "GetEncoderResolution()"
 
             // F062 Motor Max Speed
             string usTemp2 = "";
             if (EncodeMotorMaxSpeed(ref usTemp2))
             {
-                EltaZameter.Pc0062[1] = usTemp2;
+                Parameters.Pc0062[1] = usTemp2;
             }
             else
             {
@@ -1028,19 +1028,19 @@ namespace ELTAZA
                     usPitchExp++;
                 };
 
-                EltaZameter.Pc0063[1] = Convert.ToString(lMultStrgValue);
+                Parameters.Pc0063[1] = Convert.ToString(lMultStrgValue);
 
                 // update Setup F065 for simulation 
                 usTemp = (UInt16)GetEncoderValue(usPitchExp, "065", lEncoderGroup, lsEncoderTypeSIL2);
-                EltaZameter.Pc0065[1] = Convert.ToString(usTemp);
+                Parameters.Pc0065[1] = Convert.ToString(usTemp);
             }
             else
             {
-                EltaZameter.Pc0063[1] = GetEncoderValue(0, "063", lEncoderGroup, lsEncoderTypeSIL2).ToString();
-                EltaZameter.Pc0065[1] = GetEncoderValue(0, "065", lEncoderGroup, lsEncoderTypeSIL2).ToString();
+                Parameters.Pc0063[1] = GetEncoderValue(0, "063", lEncoderGroup, lsEncoderTypeSIL2).ToString();
+                Parameters.Pc0065[1] = GetEncoderValue(0, "065", lEncoderGroup, lsEncoderTypeSIL2).ToString();
             }
             // F066 Motor Rotations
-            EltaZameter.Pc0066[1] = GetEncoderValue(0, "066", lEncoderGroup, lsEncoderTypeSIL2).ToString();
+            Parameters.Pc0066[1] = GetEncoderValue(0, "066", lEncoderGroup, lsEncoderTypeSIL2).ToString();
 
             // F068 Motor Encoder Options
             if (radioButtonRotaryMotor.Checked)
@@ -1060,18 +1060,18 @@ namespace ELTAZA
                     }
 
                     usTemp = (UInt16)GetEncoderValue(usTemp, "068", lEncoderGroup, lsEncoderTypeSIL2);
-                EltaZameter.Pc0068[1] = Convert.ToString(usTemp);
+                Parameters.Pc0068[1] = Convert.ToString(usTemp);
             }
             else if (radioButtonLinearMotor.Checked)
             {
                 usTemp = (UInt16)GetEncoderValue(0, "068", lEncoderGroup, lsEncoderTypeSIL2);
-                EltaZameter.Pc0068[1] = Convert.ToString(usTemp);
+                Parameters.Pc0068[1] = Convert.ToString(usTemp);
             }
             // F069 Modulo Range Settings
             usTemp = 0; // 0 = Off / fixed value
 
             usTemp = (UInt16)GetEncoderValue(usTemp, "069", lEncoderGroup, lsEncoderTypeSIL2);
-            EltaZameter.Pc0069[1] = usTemp.ToString();
+            Parameters.Pc0069[1] = usTemp.ToString();
 
             // F06A & F06A in case of Multiturn/Singleturn
             if (radioButtonRotaryMotor.Checked)
@@ -1090,24 +1090,24 @@ namespace ELTAZA
                         return false;
                     }
 
-                    EltaZameter.Pc006A[1] = textBoxMultiturnLimit.Text;
+                    Parameters.Pc006A[1] = textBoxMultiturnLimit.Text;
                 }
                 else // 0: 16-bit unsigned ABS single turn
                 {
-                    EltaZameter.Pc006A[1] = "0";
+                    Parameters.Pc006A[1] = "0";
                 }
             }
             else if (radioButtonLinearMotor.Checked)
             {
                 usTemp = 0;
                 usTemp = (UInt16)GetEncoderValue(usTemp, "06A", lEncoderGroup, lsEncoderTypeSIL2);
-                EltaZameter.Pc006A[1] = usTemp.ToString();
+                Parameters.Pc006A[1] = usTemp.ToString();
             }
 
             // F06B Option Encoder Multiturn Limit
             if (radioButtonNone.Checked)
             {
-                EltaZameter.Pc006B[1] = 0.ToString();
+                Parameters.Pc006B[1] = 0.ToString();
             }
             else if (radioButtonSIL3andFC.Checked || radioButtonSIL3Only.Checked)
             {
@@ -1115,19 +1115,19 @@ namespace ELTAZA
                 if (radioButtonRotaryApp.Checked)
                 {
                     usTemp = (UInt16)GetEncoderValue(usTemp, "06B", Utilities.eEncoderGroup.eRotaryExternal, lsEncoderTypeSIL3);
-                    EltaZameter.Pc006B[1] = Convert.ToString(usTemp);
+                    Parameters.Pc006B[1] = Convert.ToString(usTemp);
                 }
                 else if (radioButtonLinearApp.Checked)
                 {
                     usTemp = (UInt16)GetEncoderValue(usTemp, "06B", eEncoderGroup.eLinearExternal, lsEncoderTypeSIL3);
-                    EltaZameter.Pc006B[1] = Convert.ToString(usTemp);
+                    Parameters.Pc006B[1] = Convert.ToString(usTemp);
                 }
             }
 
             // F06C Option Encoder Position Deviation Multiturn Limit Setting
             if (radioButtonNone.Checked)
             {
-                EltaZameter.Pc006C[1] = 0.ToString();
+                Parameters.Pc006C[1] = 0.ToString();
             }
             else if (radioButtonSIL3andFC.Checked || radioButtonSIL3Only.Checked)
             {
@@ -1135,25 +1135,25 @@ namespace ELTAZA
                 if (radioButtonRotaryApp.Checked)
                 {
                     usTemp = (UInt16)GetEncoderValue(usTemp, "06C", Utilities.eEncoderGroup.eRotaryExternal, lsEncoderTypeSIL3);
-                    EltaZameter.Pc006C[1] = Convert.ToString(usTemp);
+                    Parameters.Pc006C[1] = Convert.ToString(usTemp);
                 }
                 else if (radioButtonLinearApp.Checked)
                 {
                     usTemp = (UInt16)GetEncoderValue(usTemp, "06C", eEncoderGroup.eLinearExternal, lsEncoderTypeSIL3);
-                    EltaZameter.Pc006C[1] = Convert.ToString(usTemp);
+                    Parameters.Pc006C[1] = Convert.ToString(usTemp);
                 }
             }
 
             // F06D Option Multiplier
             // F06F Option Scale Pitch
-            EltaZameter.Pc006D[1] = "0";
-            EltaZameter.Pc006F[1] = "0";
+            Parameters.Pc006D[1] = "0";
+            Parameters.Pc006F[1] = "0";
             if (radioButtonSIL3andFC.Checked || radioButtonSIL3Only.Checked)
             {
                 if (radioButtonRotaryApp.Checked)
                 {
-                    EltaZameter.Pc006D[1] = GetEncoderValue(0, "06D", eEncoderGroup.eRotaryExternal, lsEncoderTypeSIL3).ToString();
-                    EltaZameter.Pc006F[1] = GetEncoderValue(0, "06F", eEncoderGroup.eRotaryExternal, lsEncoderTypeSIL3).ToString();
+                    Parameters.Pc006D[1] = GetEncoderValue(0, "06D", eEncoderGroup.eRotaryExternal, lsEncoderTypeSIL3).ToString();
+                    Parameters.Pc006F[1] = GetEncoderValue(0, "06F", eEncoderGroup.eRotaryExternal, lsEncoderTypeSIL3).ToString();
                 }
                 else if (radioButtonLinearApp.Checked)
                 {
@@ -1166,82 +1166,82 @@ namespace ELTAZA
                         usPitchExp++;
                     }
 
-                    EltaZameter.Pc006D[1] = Convert.ToString(lMultStrgValue);
+                    Parameters.Pc006D[1] = Convert.ToString(lMultStrgValue);
 
                     // update Setup F06F for simulation 
                     usTemp = (UInt16)GetEncoderValue(usPitchExp, "06F", eEncoderGroup.eLinearExternal, lsEncoderTypeSIL3);
-                    EltaZameter.Pc006F[1] = Convert.ToString(usTemp);
+                    Parameters.Pc006F[1] = Convert.ToString(usTemp);
                 }
             }
 
             if (newASD.wasASDApplySuccessful() == false) //	GFX
             {
-                EltaZameter.Pc008A[2] = "GFX";
-                EltaZameter.Pc0072[1] = Convert.ToString(liNumeratorPositionEncoder1);
-                EltaZameter.Pc0074[1] = Convert.ToString(liDenominatorPositionEncoder1);
-                EltaZameter.Pc007A[1] = Convert.ToString(liNumeratorVelocityEncoder1);
-                EltaZameter.Pc007C[1] = Convert.ToString(liDenominatorVelocityEncoder1);
-                EltaZameter.Pc0082[1] = Convert.ToString(liNumeratorAccelerationEncoder1);
-                EltaZameter.Pc0084[1] = Convert.ToString(liDenominatorAccelerationEncoder1);
+                Parameters.Pc008A[2] = "GFX";
+                Parameters.Pc0072[1] = Convert.ToString(liNumeratorPositionEncoder1);
+                Parameters.Pc0074[1] = Convert.ToString(liDenominatorPositionEncoder1);
+                Parameters.Pc007A[1] = Convert.ToString(liNumeratorVelocityEncoder1);
+                Parameters.Pc007C[1] = Convert.ToString(liDenominatorVelocityEncoder1);
+                Parameters.Pc0082[1] = Convert.ToString(liNumeratorAccelerationEncoder1);
+                Parameters.Pc0084[1] = Convert.ToString(liDenominatorAccelerationEncoder1);
 
                 // Application Character settings
                 assignCharacters(lsLinearAppScale);
-                EltaZameter.Pc008A[1] = stringArray[0];
-                EltaZameter.Pc008B[1] = stringArray[1];
-                EltaZameter.Pc008C[1] = stringArray[2];
-                EltaZameter.Pc008D[1] = stringArray[3];
+                Parameters.Pc008A[1] = stringArray[0];
+                Parameters.Pc008B[1] = stringArray[1];
+                Parameters.Pc008C[1] = stringArray[2];
+                Parameters.Pc008D[1] = stringArray[3];
 
                 // Motor max speed
                 assignCharacters(lsVelBacklash);
-                EltaZameter.Pc008E[1] = stringArray[0];
-                EltaZameter.Pc008F[1] = stringArray[1];
-                EltaZameter.Pc0090[1] = stringArray[2];
-                EltaZameter.Pc0091[1] = stringArray[3];
+                Parameters.Pc008E[1] = stringArray[0];
+                Parameters.Pc008F[1] = stringArray[1];
+                Parameters.Pc0090[1] = stringArray[2];
+                Parameters.Pc0091[1] = stringArray[3];
 
                 // Acceleration Characters
                 assignCharacters(accUnit);
-                EltaZameter.Pc0092[1] = stringArray[0];
-                EltaZameter.Pc0093[1] = stringArray[1];
-                EltaZameter.Pc0094[1] = stringArray[2];
-                EltaZameter.Pc0095[1] = stringArray[3];
+                Parameters.Pc0092[1] = stringArray[0];
+                Parameters.Pc0093[1] = stringArray[1];
+                Parameters.Pc0094[1] = stringArray[2];
+                Parameters.Pc0095[1] = stringArray[3];
 
                 // Carriage encoder settings for Option Card (incl. Fullclosed Mode)
                 if (radioButtonSIL3andFC.Checked || radioButtonSIL3Only.Checked)
                 {
-                    EltaZameter.Pc0076[1] = Convert.ToString(liNumeratorPositionEncoder2);
-                    EltaZameter.Pc0078[1] = Convert.ToString(liDenominatorPositionEncoder2);
-                    EltaZameter.Pc007E[1] = Convert.ToString(liNumeratorVelocityEncoder2);
-                    EltaZameter.Pc0080[1] = Convert.ToString(liDenominatorVelocityEncoder2);
-                    EltaZameter.Pc0086[1] = Convert.ToString(liNumeratorAccelerationEncoder2);
-                    EltaZameter.Pc0088[1] = Convert.ToString(liDenominatorAccelerationEncoder2);
+                    Parameters.Pc0076[1] = Convert.ToString(liNumeratorPositionEncoder2);
+                    Parameters.Pc0078[1] = Convert.ToString(liDenominatorPositionEncoder2);
+                    Parameters.Pc007E[1] = Convert.ToString(liNumeratorVelocityEncoder2);
+                    Parameters.Pc0080[1] = Convert.ToString(liDenominatorVelocityEncoder2);
+                    Parameters.Pc0086[1] = Convert.ToString(liNumeratorAccelerationEncoder2);
+                    Parameters.Pc0088[1] = Convert.ToString(liDenominatorAccelerationEncoder2);
                 }
                 else // 24-bit or 32-bit feedback scale settings are disable
                 {
-                    EltaZameter.Pc0076[1] = "1";
-                    EltaZameter.Pc0078[1] = "1";
-                    EltaZameter.Pc007E[1] = "1";
-                    EltaZameter.Pc0080[1] = "1";
-                    EltaZameter.Pc0086[1] = "1";
-                    EltaZameter.Pc0088[1] = "10000";
+                    Parameters.Pc0076[1] = "1";
+                    Parameters.Pc0078[1] = "1";
+                    Parameters.Pc007E[1] = "1";
+                    Parameters.Pc0080[1] = "1";
+                    Parameters.Pc0086[1] = "1";
+                    Parameters.Pc0088[1] = "10000";
                 }
 
             }
             else // ASD
             {
-                EltaZameter.Pc008A[2] = "ASD";
+                Parameters.Pc008A[2] = "ASD";
             }
 
             // F0811 Homing Parameterdifference (Set Offset Relative/Absolute)
             AllowHomingPositionDifference(true); 
 
-            EltaZameter.Pc0096[1] = 0.ToString();
-            EltaZameter.Pc0096[2] = "";
+            Parameters.Pc0096[1] = 0.ToString();
+            Parameters.Pc0096[2] = "";
 
             // F0811 Homing Deviation
-            EltaZameter.Pc0097[1] = textBoxEncDev.Text.Trim();
+            Parameters.Pc0097[1] = textBoxEncDev.Text.Trim();
 
             // F0811 Homing Timer
-            EltaZameter.Pc0099[1] = textBoxEncDevWindow.Text.Trim();
+            Parameters.Pc0099[1] = textBoxEncDevWindow.Text.Trim();
 
             SlotTemplate.ReloadAllSlotData();
 

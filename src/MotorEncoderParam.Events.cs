@@ -54,7 +54,7 @@ namespace ELTAZA
 
         private void MotorEncoderParamShow()
         {
-            if ((s_bReloadData || m_tDeviceParam.getOpenExisting()) && EltaZameter.Pc008A[2] == "GFX")
+            if ((s_bReloadData || m_tDeviceParam.getOpenExisting()) && Parameters.Pc008A[2] == "GFX")
             {
                 if (radioButtonRotaryApp.Checked && rotaryMotor)
                 {
@@ -63,7 +63,7 @@ namespace ELTAZA
                     CenterTextLabelPosition(groupBoxPosUnits, labelPosUnits);
                     labelPosUnits.Visible = true;
 
-                    if(string.Equals(EltaZameter.Pc008E[1] + EltaZameter.Pc008F[1] + EltaZameter.Pc0090[1] + EltaZameter.Pc0091[1], ELTAZA.Properties.ASM7Strings.DegreeS))
+                    if(string.Equals(Parameters.Pc008E[1] + Parameters.Pc008F[1] + Parameters.Pc0090[1] + Parameters.Pc0091[1], ELTAZA.Properties.ASM7Strings.DegreeS))
                     {
                         comboBoxVelUnits.SelectedIndex = 1;
                     }
@@ -81,11 +81,11 @@ namespace ELTAZA
 
                     if (extEncoder == false)
                     {
-                        if (string.Equals(EltaZameter.Pc008A[1], "mm"))
+                        if (string.Equals(Parameters.Pc008A[1], "mm"))
                         {
                             comboBoxPosUnits.SelectedIndex = 1;
                         }
-                        else if (string.Equals(EltaZameter.Pc008A[1] + EltaZameter.Pc008B[1] + EltaZameter.Pc008C[1], "micron"))
+                        else if (string.Equals(Parameters.Pc008A[1] + Parameters.Pc008B[1] + Parameters.Pc008C[1], "micron"))
                         {
                             comboBoxPosUnits.SelectedIndex = 2;
                         }
@@ -109,11 +109,11 @@ namespace ELTAZA
 
                     if (extEncoder == false)
                     {
-                        if (string.Equals(EltaZameter.Pc008A[1], "mm"))
+                        if (string.Equals(Parameters.Pc008A[1], "mm"))
                         {
                             comboBoxPosUnits.SelectedIndex = 1;
                         }
-                        else if (string.Equals(EltaZameter.Pc008A[1] + EltaZameter.Pc008B[1] + EltaZameter.Pc008C[1], ELTAZA.Properties.ASM7Strings.Micron))
+                        else if (string.Equals(Parameters.Pc008A[1] + Parameters.Pc008B[1] + Parameters.Pc008C[1], ELTAZA.Properties.ASM7Strings.Micron))
                         {
                             comboBoxPosUnits.SelectedIndex = 2;
                         }
@@ -129,8 +129,8 @@ namespace ELTAZA
                 if (radioButtonLinearApp.Checked == true &&
                     radioButtonRotaryMotor.Checked == true)
                 {
-                    int ind = EltaZameter.Pc0074[2].IndexOf("*");
-                    string strLinFeed = EltaZameter.Pc0074[2].Remove(ind);
+                    int ind = Parameters.Pc0074[2].IndexOf("*");
+                    string strLinFeed = Parameters.Pc0074[2].Remove(ind);
                     textBoxLinearFeed.Text = strLinFeed;
                 }
             }

@@ -379,52 +379,52 @@ namespace ELTAZA
         public static List<string[]> GetUserInputValues()
         {
             List<string[]> dList = new List<string[]>();
-            if (EltaZameter.sltPrmtr != null)
+            if (Parameters.sltPrmtr != null)
             {
-                dList.Add(EltaZameter.Pc0F37);
-                dList.Add(EltaZameter.Pc0050);
-                dList.Add(EltaZameter.Pc0051);
-                dList.Add(EltaZameter.Pc005A);
-                dList.Add(EltaZameter.Pc005C);
-                dList.Add(EltaZameter.Pc0060);
-                dList.Add(EltaZameter.Pc0062);
-                dList.Add(EltaZameter.Pc0063);
-                dList.Add(EltaZameter.Pc0065);
-                dList.Add(EltaZameter.Pc0066);
-                dList.Add(EltaZameter.Pc0068);
-                dList.Add(EltaZameter.Pc0069);
-                dList.Add(EltaZameter.Pc006A);
-                dList.Add(EltaZameter.Pc006B);
-                dList.Add(EltaZameter.Pc006C);
-                dList.Add(EltaZameter.Pc006D);
-                dList.Add(EltaZameter.Pc006F);
-                dList.Add(EltaZameter.Pc0072);
-                dList.Add(EltaZameter.Pc0074);
-                dList.Add(EltaZameter.Pc007A);
-                dList.Add(EltaZameter.Pc007C);
-                dList.Add(EltaZameter.Pc0082);
-                dList.Add(EltaZameter.Pc0084);
-                dList.Add(EltaZameter.Pc0076);
-                dList.Add(EltaZameter.Pc0078);
-                dList.Add(EltaZameter.Pc007E);
-                dList.Add(EltaZameter.Pc0080);
-                dList.Add(EltaZameter.Pc0086);
-                dList.Add(EltaZameter.Pc0088);
-                dList.Add(EltaZameter.Pc008A);
-                dList.Add(EltaZameter.Pc008B);
-                dList.Add(EltaZameter.Pc008C);
-                dList.Add(EltaZameter.Pc008D);
-                dList.Add(EltaZameter.Pc008E);
-                dList.Add(EltaZameter.Pc008F);
-                dList.Add(EltaZameter.Pc0090);
-                dList.Add(EltaZameter.Pc0091);
-                dList.Add(EltaZameter.Pc0092);
-                dList.Add(EltaZameter.Pc0093);
-                dList.Add(EltaZameter.Pc0094);
-                dList.Add(EltaZameter.Pc0095);
-                dList.Add(EltaZameter.Pc0096);
-                dList.Add(EltaZameter.Pc0097);
-                dList.Add(EltaZameter.Pc0099);
+                dList.Add(Parameters.Pc0F37);
+                dList.Add(Parameters.Pc0050);
+                dList.Add(Parameters.Pc0051);
+                dList.Add(Parameters.Pc005A);
+                dList.Add(Parameters.Pc005C);
+                dList.Add(Parameters.Pc0060);
+                dList.Add(Parameters.Pc0062);
+                dList.Add(Parameters.Pc0063);
+                dList.Add(Parameters.Pc0065);
+                dList.Add(Parameters.Pc0066);
+                dList.Add(Parameters.Pc0068);
+                dList.Add(Parameters.Pc0069);
+                dList.Add(Parameters.Pc006A);
+                dList.Add(Parameters.Pc006B);
+                dList.Add(Parameters.Pc006C);
+                dList.Add(Parameters.Pc006D);
+                dList.Add(Parameters.Pc006F);
+                dList.Add(Parameters.Pc0072);
+                dList.Add(Parameters.Pc0074);
+                dList.Add(Parameters.Pc007A);
+                dList.Add(Parameters.Pc007C);
+                dList.Add(Parameters.Pc0082);
+                dList.Add(Parameters.Pc0084);
+                dList.Add(Parameters.Pc0076);
+                dList.Add(Parameters.Pc0078);
+                dList.Add(Parameters.Pc007E);
+                dList.Add(Parameters.Pc0080);
+                dList.Add(Parameters.Pc0086);
+                dList.Add(Parameters.Pc0088);
+                dList.Add(Parameters.Pc008A);
+                dList.Add(Parameters.Pc008B);
+                dList.Add(Parameters.Pc008C);
+                dList.Add(Parameters.Pc008D);
+                dList.Add(Parameters.Pc008E);
+                dList.Add(Parameters.Pc008F);
+                dList.Add(Parameters.Pc0090);
+                dList.Add(Parameters.Pc0091);
+                dList.Add(Parameters.Pc0092);
+                dList.Add(Parameters.Pc0093);
+                dList.Add(Parameters.Pc0094);
+                dList.Add(Parameters.Pc0095);
+                dList.Add(Parameters.Pc0096);
+                dList.Add(Parameters.Pc0097);
+                dList.Add(Parameters.Pc0099);
             }
 
             return dList;
@@ -447,9 +447,9 @@ namespace ELTAZA
         {
             bool bRotaryApp = false;
             ushort usDummy;
-            usDummy = Convert.ToUInt16(EltaZameter.Pc0068[1]);
+            usDummy = Convert.ToUInt16(Parameters.Pc0068[1]);
 
-            if (EltaZameter.Pc0050[2] == "rotaryApp" || (usDummy & 0x0F00) == 0x0100)
+            if (Parameters.Pc0050[2] == "rotaryApp" || (usDummy & 0x0F00) == 0x0100)
             {
                 bRotaryApp = true;
             }
@@ -461,9 +461,9 @@ namespace ELTAZA
         {
             bool bLinearApp = false;
             ushort usDummy;
-            usDummy = Convert.ToUInt16(EltaZameter.Pc0068[1]);
+            usDummy = Convert.ToUInt16(Parameters.Pc0068[1]);
 
-            if (EltaZameter.Pc0050[2] == "linearApp" || (usDummy & 0x0F00) == 0x0000)
+            if (Parameters.Pc0050[2] == "linearApp" || (usDummy & 0x0F00) == 0x0000)
             {
                 bLinearApp = true;
             }
@@ -474,7 +474,7 @@ namespace ELTAZA
 
         public static bool IsRotaryMotor()
         {
-            int motorType = Convert.ToInt32(EltaZameter.Pc0050[1]);
+            int motorType = Convert.ToInt32(Parameters.Pc0050[1]);
             switch (motorType)
             {
                 case 0: //  Rotary Motor - Forward                          
@@ -489,7 +489,7 @@ namespace ELTAZA
 
         public static bool IsLinearMotor()
         {
-            int motorType = Convert.ToInt32(EltaZameter.Pc0050[1]);
+            int motorType = Convert.ToInt32(Parameters.Pc0050[1]);
             switch (motorType)
             {
                 case 0: //  Rotary Motor - Forward                          
@@ -520,29 +520,29 @@ namespace ELTAZA
             //          7. Homing position mode should not be in GFX
 
             //	Step0: Check Homing position mode parameter should be any type of position difference
-            usHomingPosMode = Convert.ToUInt16(EltaZameter.Pc005A[1]);
+            usHomingPosMode = Convert.ToUInt16(Parameters.Pc005A[1]);
             if ((usHomingPosMode & 0x000f) == 0)
             {
                 return false;
             }
 
             //	Step1: Check Position calculation is on motor encoder (clear means on motor encoder)
-            usHomingPosMode = Convert.ToUInt16(EltaZameter.Pc006B[1]);
+            usHomingPosMode = Convert.ToUInt16(Parameters.Pc006B[1]);
             if ((usHomingPosMode & 0x0001) != 1)
             {
                 return false;
             }
 
             //	Step2: Motor Type should be rotary
-            usMotorTyp = Convert.ToUInt16(EltaZameter.Pc0050[1]);
+            usMotorTyp = Convert.ToUInt16(Parameters.Pc0050[1]);
             if ((usMotorTyp & 0x000F) != 0)
             {
                 return false;
             }
 
             //	Step3: Motor Encoder Type should be Multiturn
-            usEncoderUsage = Convert.ToUInt16(EltaZameter.Pc0068[1]);
-            bMultiTurnEncoder = IsMultiTurnEncoder(Utilities.eEncoderGroup.eRotaryMotor, EltaZameter.Pc0060[2]);
+            usEncoderUsage = Convert.ToUInt16(Parameters.Pc0068[1]);
+            bMultiTurnEncoder = IsMultiTurnEncoder(Utilities.eEncoderGroup.eRotaryMotor, Parameters.Pc0060[2]);
             if ((usEncoderUsage & 0x2000) == 0 && ((usEncoderUsage & 0xF000) != 0 || bMultiTurnEncoder == false))
             {
                 return false;
@@ -551,37 +551,37 @@ namespace ELTAZA
             if (IsRotaryApp())
             {
                 //	Step4: Rotary factor should be same as position difference factor
-                uiEncSpnRngMot = Convert.ToUInt32(EltaZameter.Pc0074[1]);
-                uiPosUnitFactorLinear = Convert.ToUInt32(EltaZameter.Pc0078[1]);
+                uiEncSpnRngMot = Convert.ToUInt32(Parameters.Pc0074[1]);
+                uiPosUnitFactorLinear = Convert.ToUInt32(Parameters.Pc0078[1]);
                 if (uiEncSpnRngMot != uiPosUnitFactorLinear || uiEncSpnRngMot != 360)
                 {
                     return false;
                 }
 
                 //	Step5: Homing position mode should not be in Generic Function Generator
-                if (EltaZameter.Pc008A[2] == "GFX")
+                if (Parameters.Pc008A[2] == "GFX")
                 {
                     String strOut;
-                    String strDummy = EltaZameter.Pc0072[2];
+                    String strDummy = Parameters.Pc0072[2];
                     int length1 = strDummy.LastIndexOf("*");
                     if (length1 > 0)
                     {
                         strOut = strDummy.Substring(length1 + 1);
                         if (strOut == "1")
                         {
-                            strDummy = EltaZameter.Pc0074[2];
+                            strDummy = Parameters.Pc0074[2];
                             length1 = strDummy.LastIndexOf("*");
                             if (length1 > 0)
                             {
                                 strOut = strDummy.Substring(length1 + 1);
                                 if (strOut == "1")
                                 {
-                                    strDummy = EltaZameter.Pc0076[2];
+                                    strDummy = Parameters.Pc0076[2];
                                     length1 = strDummy.IndexOf("*");
                                     if (length1 > 0)
                                     {
                                         strOut = strDummy.Substring(length1 + 1);
-                                        strDummy = EltaZameter.Pc0078[2];
+                                        strDummy = Parameters.Pc0078[2];
                                         length1 = strDummy.IndexOf("*");
                                         if (strOut == "1" && length1 > 0)
                                         {
@@ -642,8 +642,8 @@ namespace ELTAZA
                     groupBoxMotorMaxSpeed.Enabled = false;
                     groupBoxMotorMaxSpeed.Text = ELTAZA.Properties.ASM7Strings.MotorMaximumSpeed;
                     groupBoxExternalEncoder.Enabled = false;
-                    textBoxEncDev.Text = EltaZameter.Pc0097[1];
-                    textBoxEncDevWindow.Text = EltaZameter.Pc0099[1];
+                    textBoxEncDev.Text = Parameters.Pc0097[1];
+                    textBoxEncDevWindow.Text = Parameters.Pc0099[1];
                     return;
                 }
             }
@@ -665,7 +665,7 @@ namespace ELTAZA
             DisableBasicApplicationChange();
 
             //  Pc0050: "Motor Power Switch"                                index=1
-            switch (Convert.ToInt32(EltaZameter.Pc0050[1]))
+            switch (Convert.ToInt32(Parameters.Pc0050[1]))
             {
                 case 0: //  Rotary Motor - Forward
                     radioButtonRotaryMotor.Checked = true;
@@ -688,12 +688,12 @@ namespace ELTAZA
                     linearMotor = true;
                     break;
                 default:    //  should not happen					
-                    MessageBox.Show(string.Format(ELTAZA.Properties.ASM7Strings.InvalidPc0050ValueX0NotSupported, EltaZameter.Pc0050[1]), ELTAZA.Properties.ASM7Strings.Error, buttonOK, iconError);
+                    MessageBox.Show(string.Format(ELTAZA.Properties.ASM7Strings.InvalidPc0050ValueX0NotSupported, Parameters.Pc0050[1]), ELTAZA.Properties.ASM7Strings.Error, buttonOK, iconError);
                     break;
             }
             DisableMotorTypeChange();
 
-            if (EltaZameter.Pc008A[2] == "ASD")
+            if (Parameters.Pc008A[2] == "ASD")
             {
                 buttonAdvancedSettings.Checked = true;
                 newASD.resetApplySuccess(buttonAdvancedSettings.Checked);
@@ -701,7 +701,7 @@ namespace ELTAZA
             }
 
             //  Pc005A: "Encoder Position Selection"                                index=1
-            switch (Convert.ToInt32(EltaZameter.Pc005A[1]))
+            switch (Convert.ToInt32(Parameters.Pc005A[1]))
             {
                 case 0x00:  //  Enc. axis = motor axis
                     radioButtonNone.Checked = true;
@@ -735,13 +735,13 @@ namespace ELTAZA
                     {
                         //  should not happen; Old limitation of this param
                         //  resolved in case of 1100 by navigating to 1010 instead.						
-                        MessageBox.Show(string.Format(ELTAZA.Properties.ASM7Strings.InvalidPc005AValueX0NotSupported, EltaZameter.Pc005A[1]), ELTAZA.Properties.ASM7Strings.Error, buttonOK, iconError);
+                        MessageBox.Show(string.Format(ELTAZA.Properties.ASM7Strings.InvalidPc005AValueX0NotSupported, Parameters.Pc005A[1]), ELTAZA.Properties.ASM7Strings.Error, buttonOK, iconError);
                         break;
                     }
             }
 
             //  Pc005A: "Encoder Position Selection SIL3"                         index=2
-            string strDummy = EltaZameter.Pc005A[2];
+            string strDummy = Parameters.Pc005A[2];
             if (strDummy != "")
             {
                 for (int i = 0; i < comboBoxEncoderTypeSIL3.Items.Count; i++)
@@ -755,7 +755,7 @@ namespace ELTAZA
             }
 
             //  Pc0060: "Motor Encoder System Type"                         index=2
-            strDummy = EltaZameter.Pc0060[2];
+            strDummy = Parameters.Pc0060[2];
             for (int i = 0; i < comboBoxMotorEncType.Items.Count; i++)
             {
                 if (strDummy == comboBoxMotorEncType.Items[i].ToString())
@@ -777,9 +777,9 @@ namespace ELTAZA
                 if (EncodeMotorMaxSpeed(ref MotMaxSpeedStr))
                 {
                     //	Check result with the source
-                    if (MotMaxSpeedStr != EltaZameter.Pc0062[1])
+                    if (MotMaxSpeedStr != Parameters.Pc0062[1])
                     {
-                        MessageBox.Show(string.Format(ELTAZA.Properties.ASM7Strings.MotorMaxSpeedMismatch, EltaZameter.Pc0062[1], MotMaxSpeedStr)
+                        MessageBox.Show(string.Format(ELTAZA.Properties.ASM7Strings.MotorMaxSpeedMismatch, Parameters.Pc0062[1], MotMaxSpeedStr)
                                    , ELTAZA.Properties.ASM7Strings.Error, buttonOK, iconError);
                         textBoxMotorMaxSpeed.Focus();
                         textBoxMotorMaxSpeed.SelectAll();
@@ -787,7 +787,7 @@ namespace ELTAZA
                 }
 
             }
-            switch (Convert.ToInt32(EltaZameter.Pc0050[1]))
+            switch (Convert.ToInt32(Parameters.Pc0050[1]))
             {
                 case 0: //  Rotary Motor - Forward                          
                 case 16:    //  Rotary Motor - Reverse                  
@@ -798,15 +798,15 @@ namespace ELTAZA
                     groupBoxMotorMaxSpeed.Text = ELTAZA.Properties.ASM7Strings.MotorMaximumSpeedMmS1;
                     break;
                 default:    //  should not happen					
-                    MessageBox.Show(string.Format(ELTAZA.Properties.ASM7Strings.InvalidPc0050ValueX0NotSupported, EltaZameter.Pc0050[1])
+                    MessageBox.Show(string.Format(ELTAZA.Properties.ASM7Strings.InvalidPc0050ValueX0NotSupported, Parameters.Pc0050[1])
                                     , ELTAZA.Properties.ASM7Strings.Error, buttonOK, iconError);
                     break;
             }
             
 
             //  Pc0065: "Scale Pitch Exponent SIL2" & Pc0063: "Position unit Motor Encoder" index=1
-            ushort exponent = (ushort)(Convert.ToUInt16(EltaZameter.Pc0065[1]) & 0xff);
-            uint mantissa = Convert.ToUInt32(EltaZameter.Pc0063[1]);
+            ushort exponent = (ushort)(Convert.ToUInt16(Parameters.Pc0065[1]) & 0xff);
+            uint mantissa = Convert.ToUInt32(Parameters.Pc0063[1]);
             exponent -= 7;  //  Pc0065 value is always 7 more than expected due to ASM7 limitation; 
                             //  HSP can accept el15 as Pc0065 value, but parameterconvert_cmdline.exe creates SCTL with -8
                             //  hence SPSetup always has to deduct 7. HSP is still as per spec 0000DAG170300183 where SCTL has to contain
@@ -818,7 +818,7 @@ namespace ELTAZA
             if (radioButtonRotaryMotor.Checked)
             {
                 groupBoxMotorEncUsage.Visible = true;
-                encoderUsage = Convert.ToUInt16(EltaZameter.Pc0068[1]);
+                encoderUsage = Convert.ToUInt16(Parameters.Pc0068[1]);
                 //  Pc0068 - "2nd Setting of Motor, Linear Sensor Power Switch"                      index=1
                 if ((encoderUsage & 0x1000) != 0)
                 {
@@ -835,7 +835,7 @@ namespace ELTAZA
                 }
 
                 //  Pc006A: "Multi-turn Position Limit Setting"                         index=1
-                textBoxMultiturnLimit.Text = EltaZameter.Pc006A[1];
+                textBoxMultiturnLimit.Text = Parameters.Pc006A[1];
             }
             else
             {
@@ -843,13 +843,13 @@ namespace ELTAZA
             }
 
             //  Pc006B - "Operation Setting of Position Control SW1"                             index=1          
-            ushort homingPositionMode = Convert.ToUInt16(EltaZameter.Pc006B[1]);
+            ushort homingPositionMode = Convert.ToUInt16(Parameters.Pc006B[1]);
 
             if (radioButtonLinearApp.Checked)
             {
                 //  Pc0065: "Scale Pitch Exponent SIL3" & Pc006D: "Position unit Linear Encoder" index=1
-                exponent = (ushort)(Convert.ToUInt16(EltaZameter.Pc006F[1]) & 0xff);
-                mantissa = Convert.ToUInt32(EltaZameter.Pc006D[1]);
+                exponent = (ushort)(Convert.ToUInt16(Parameters.Pc006F[1]) & 0xff);
+                mantissa = Convert.ToUInt32(Parameters.Pc006D[1]);
                 exponent -= 7;  //  Pc0065 value is always 7 more than expected due to ASM7 limitation; 
                                 //  HSP can accept el15 as Pc0065 value, but parameterconvert_cmdline.exe creates SCTL with -8
                                 //  hence SPSetup always has to deduct 7. HSP is still as per spec 0000DAG170300183 where SCTL has to contain
@@ -863,25 +863,25 @@ namespace ELTAZA
 
             if (comboBoxMotorEncType.SelectedIndex >= 0)
             {
-                if (EltaZameter.Pc008A[2] == "GFX")
+                if (Parameters.Pc008A[2] == "GFX")
                 {
                     if (radioButtonRotaryApp.Checked && rotaryMotor == true)
                     {
-                        tempString = EltaZameter.Pc0072[2];
+                        tempString = Parameters.Pc0072[2];
                         index = tempString.LastIndexOf("*");
                         tempString = tempString.Substring(index + 1);
                         textBoxGBSIL2input.Text = tempString;
-                        tempString = EltaZameter.Pc0074[2];
+                        tempString = Parameters.Pc0074[2];
                         index = tempString.LastIndexOf("*");
                         tempString = tempString.Substring(index + 1);
                         textBoxGBSIL2output.Text = tempString;
                         if (extEncoder == true)
                         {
-                            tempString = EltaZameter.Pc0076[2];
+                            tempString = Parameters.Pc0076[2];
                             index = tempString.IndexOf("*");
                             tempString = tempString.Substring(index + 1);
                             textBoxGBSIL3input.Text = tempString;
-                            tempString = EltaZameter.Pc0078[2];
+                            tempString = Parameters.Pc0078[2];
                             index = tempString.IndexOf("*");
                             tempString = tempString.Substring(index + 1);
                             textBoxGBSIL3output.Text = tempString;
@@ -889,11 +889,11 @@ namespace ELTAZA
                     }
                     else if (radioButtonLinearApp.Checked == true && rotaryMotor == true)
                     {
-                        tempString = EltaZameter.Pc0072[2];
+                        tempString = Parameters.Pc0072[2];
                         index = tempString.IndexOf("*");
                         tempString = tempString.Substring(index + 1);
                         textBoxGBSIL2input.Text = tempString;
-                        tempString = EltaZameter.Pc0074[2];
+                        tempString = Parameters.Pc0074[2];
                         index = tempString.IndexOf("*");
                         tempString = tempString.Substring(index + 1);
                         textBoxGBSIL2output.Text = tempString;
@@ -903,15 +903,15 @@ namespace ELTAZA
                 }
             }
 
-            textBoxEncDev.Text = EltaZameter.Pc0097[1];
-            textBoxEncDevWindow.Text = EltaZameter.Pc0099[1];
+            textBoxEncDev.Text = Parameters.Pc0097[1];
+            textBoxEncDevWindow.Text = Parameters.Pc0099[1];
         }
 
         private bool DecodeMotorMaxSpeed()
         {
             if (!s_bMotorMaxSpeedSmallestInteger)
             {
-                string MotorMaxSpeedHex = GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(EltaZameter.Pc0062[1]));
+                string MotorMaxSpeedHex = GlobalMembers.dez2Hex16Bit(Convert.ToUInt16(Parameters.Pc0062[1]));
                 ushort unScale = Convert.ToUInt16(MotorMaxSpeedHex.Substring(0, 2), 16);
                 ushort unWert = Convert.ToUInt16(MotorMaxSpeedHex.Substring(2, 2), 16);
                 switch (unScale) 
@@ -933,7 +933,7 @@ namespace ELTAZA
 
             if (s_bMotorMaxSpeedSmallestInteger)
             {
-                ushort dmYWert = Convert.ToUInt16(EltaZameter.Pc0062[1]);
+                ushort dmYWert = Convert.ToUInt16(Parameters.Pc0062[1]);
                 uint dmWert = (uint)(dmYWert & 0xFF);
                 sbyte dbScale = (sbyte)((dmYWert >> 8) & 0xFF);
                 if (radioButtonLinearMotor.Checked)
@@ -978,7 +978,7 @@ namespace ELTAZA
             {
                 if (tParam.m_ParamIdent == (UInt16)APPMParam.eMOT_setting_switch)
                 {
-                    if (tParam.m_Accepted && EltaZameter.Pc0050[2].Length > 0)
+                    if (tParam.m_Accepted && Parameters.Pc0050[2].Length > 0)
                     {
                         bValid = true;
                     }
@@ -1003,12 +1003,12 @@ namespace ELTAZA
                         result1 = MessageBox.Show(this, message, ELTAZA.Properties.ASM7Strings.MandatoryInformation, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                         if (result1 == DialogResult.Yes)
                         {
-                            EltaZameter.Pc0050[2] = "linearApp";
+                            Parameters.Pc0050[2] = "linearApp";
                             radioButtonLinearApp.Checked = true;
                         }
                         else
                         {
-                            EltaZameter.Pc0050[2] = "rotaryApp";
+                            Parameters.Pc0050[2] = "rotaryApp";
                             radioButtonRotaryApp.Checked = true;
                         }
                     }

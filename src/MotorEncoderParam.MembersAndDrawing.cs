@@ -533,76 +533,76 @@ namespace ELTAZA
         public void resetASM7UUParameter()
         {
             // Reset Pc0072 to factory default value
-            EltaZameter.Pc0072[1] = "1";
+            Parameters.Pc0072[1] = "1";
 
             // Reset Pc0074 to factory default value
-            EltaZameter.Pc0074[1] = "1";
+            Parameters.Pc0074[1] = "1";
 
             // Reset Pc007A to factory default value
-            EltaZameter.Pc007A[1] = "1";
+            Parameters.Pc007A[1] = "1";
 
             // Reset Pc007C to factory default value
-            EltaZameter.Pc007C[1] = "1";
+            Parameters.Pc007C[1] = "1";
 
             // Reset Pc0082 to factory default value
-            EltaZameter.Pc0082[1] = "1";
+            Parameters.Pc0082[1] = "1";
 
             // Reset Pc0084 to factory default value
-            EltaZameter.Pc0084[1] = "10000";
+            Parameters.Pc0084[1] = "10000";
 
             // Reset Pc0076 to factory default value
-            EltaZameter.Pc0076[1] = "1";
+            Parameters.Pc0076[1] = "1";
 
             // Reset Pc0078 to factory default value
-            EltaZameter.Pc0078[1] = "1";
+            Parameters.Pc0078[1] = "1";
 
             // Reset Pc007E to factory default value
-            EltaZameter.Pc007E[1] = "1";
+            Parameters.Pc007E[1] = "1";
 
             // Reset Pc0080 to factory default value
-            EltaZameter.Pc0080[1] = "1";
+            Parameters.Pc0080[1] = "1";
 
             // Reset Pc0086 to factory default value
-            EltaZameter.Pc0086[1] = "1";
+            Parameters.Pc0086[1] = "1";
 
             // Reset Pc0088 to factory default value
-            EltaZameter.Pc0088[1] = "10000";
+            Parameters.Pc0088[1] = "10000";
 
             // Reset Pc008A to factory default value
-            EltaZameter.Pc008A[1] = "in";
+            Parameters.Pc008A[1] = "in";
 
             // Reset Pc008B to factory default value
-            EltaZameter.Pc008B[1] = "c";
+            Parameters.Pc008B[1] = "c";
 
             // Reset Pc008C to factory default value
-            EltaZameter.Pc008C[1] = "";
+            Parameters.Pc008C[1] = "";
 
             // Reset Pc008D to factory default value
-            EltaZameter.Pc008D[1] = "";
+            Parameters.Pc008D[1] = "";
 
             // Reset Pc008E to factory default value
-            EltaZameter.Pc008E[1] = "in";
+            Parameters.Pc008E[1] = "in";
 
             // Reset Pc008F to factory default value
-            EltaZameter.Pc008F[1] = "c/";
+            Parameters.Pc008F[1] = "c/";
 
             // Reset Pc0090 to factory default value
-            EltaZameter.Pc0090[1] = "s";
+            Parameters.Pc0090[1] = "s";
 
             // Reset Pc0091 to factory default value
-            EltaZameter.Pc0091[1] = "";
+            Parameters.Pc0091[1] = "";
 
             // Reset Pc0092 to factory default value
-            EltaZameter.Pc0092[1] = "in";
+            Parameters.Pc0092[1] = "in";
 
             // Reset Pc0093 to factory default value
-            EltaZameter.Pc0093[1] = "c/";
+            Parameters.Pc0093[1] = "c/";
 
             // Reset Pc0094 to factory default value
-            EltaZameter.Pc0094[1] = "s^";
+            Parameters.Pc0094[1] = "s^";
 
             // Reset Pc0095 to factory default value
-            EltaZameter.Pc0095[1] = "2";
+            Parameters.Pc0095[1] = "2";
         }
 
         /// <summary>

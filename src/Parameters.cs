@@ -1,7 +1,7 @@
 using System;
 
 
-public class EltaZameter
+public class Parameters
 {
     public static bool s_bInitialized = false;
 

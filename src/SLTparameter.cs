@@ -1,7 +1,7 @@
 namespace ELTAZA
 {
     /// <summary>
-    /// Index of a value in EltaZameter.sltPrmtr[slot], in the order of the slot parameter IDs
+    /// Index of a value in Parameters.sltPrmtr[slot], in the order of the slot parameter IDs
     /// (0x0300 + 0x80 * slot + offset). The names are the historic ones the callers use; the comments
     /// tell what each value holds.
     /// </summary>

@@ -9,7 +9,7 @@ using ELTAZA.Properties;
 
 #endregion
 
-// Encoding of a slot's 13 values (EltaZameter.sltPrmtr[slot - 1][SLTparameter], unsigned integers):
+// Encoding of a slot's 13 values (Parameters.sltPrmtr[slot - 1][SLTparameter], unsigned integers):
 //   Configuration I   bits 0-7   safety function: 0 none, 1 STO, 2 SS1-r, 3 SS1-t, 4 SS2-r, 5 SS2-t, 6 SOS
 //                                (1..6 = stop functions), 7 SLS, 8 SLA, 9 SSR, 10 SDI, 11 SLI, 12 SLP, 13 SLT,
 //                                14 SMT, 15 SSM, 16 SCA, 17 mapping, 18 SHP (SLP and SCA need SHP in another slot)
@@ -82,17 +82,17 @@ namespace ELTAZA
         /// <summary>Code of the safety function of the slot (0 = none), see the encoding above.</summary>
         public static int GetSelectedSafetyFunction(int iSlotNo)
         {
-            if (EltaZameter.sltPrmtr == null || iSlotNo < 1 || iSlotNo > EltaZameter.sltPrmtr.Length)
+            if (Parameters.sltPrmtr == null || iSlotNo < 1 || iSlotNo > Parameters.sltPrmtr.Length)
                 return 0;
-            return (int)(ParseValue(EltaZameter.sltPrmtr[iSlotNo - 1][(int)SLTparameter.PORTA][1]) & 0xFF);
+            return (int)(ParseValue(Parameters.sltPrmtr[iSlotNo - 1][(int)SLTparameter.PORTA][1]) & 0xFF);
         }
 
         /// <summary>The 13 values of the slot (name, value); every module has the same slot layout.</summary>
         public static List<string[]> GetUserInputValues(string strModuleName, int iSlotNo)
         {
-            if (EltaZameter.sltPrmtr == null || iSlotNo < 1 || iSlotNo > EltaZameter.sltPrmtr.Length)
+            if (Parameters.sltPrmtr == null || iSlotNo < 1 || iSlotNo > Parameters.sltPrmtr.Length)
                 return null;
-            return new List<string[]>(EltaZameter.sltPrmtr[iSlotNo - 1]);
+            return new List<string[]>(Parameters.sltPrmtr[iSlotNo - 1]);
         }
 
         private static uint ParseValue(string strValue)
@@ -111,7 +111,7 @@ namespace ELTAZA
 
         private void SlotTemplateLoad()
         {
-            string[][] aPrm = EltaZameter.sltPrmtr[m_iSlotNo - 1];
+            string[][] aPrm = Parameters.sltPrmtr[m_iSlotNo - 1];
             uint uiConfig1 = ParseValue(aPrm[(int)SLTparameter.PORTA][1]);
             uint uiConfig2 = ParseValue(aPrm[(int)SLTparameter.PORTB][1]);
             string[] astrUnit = LimitUnits();
@@ -288,7 +288,7 @@ namespace ELTAZA
             }
         }
 
-        /// <summary>Checks the inputs and takes them into EltaZameter; the confirm list of the group commits them into the project.</summary>
+        /// <summary>Checks the inputs and takes them into Parameters; the confirm list of the group commits them into the project.</summary>
         public bool CheckAndCommit()
         {
             int iFunction = Math.Max(0, comboBoxSafetyFunction.SelectedIndex);
@@ -305,7 +305,7 @@ namespace ELTAZA
                 return Refuse(ASM7Strings.ASelectionForDataInputWasNotMade, comboBoxDataInput);
             if (uiData == uiActivation && uiData != 0)
                 return Refuse(ASM7Strings.TheSelectionsForActivationInputAndDataInpu, comboBoxDataInput);
-            for (int s = 1; eFunction == eSafetyFunction.SHP && s <= EltaZameter.sltPrmtr.Length; s++)
+            for (int s = 1; eFunction == eSafetyFunction.SHP && s <= Parameters.sltPrmtr.Length; s++)
             {
                 if (s != m_iSlotNo && GetSelectedSafetyFunction(s) == iFunction)
                     return Refuse(ASM7Strings.OtherSlotSafetyFunctionSHP, comboBoxSafetyFunction);
@@ -354,7 +354,7 @@ namespace ELTAZA
             if (uiActivation >= IN_LV && !m_tGenDevParam.checkLvPlausibilty(uiConfig2.ToString(), (ushort)m_iSlotNo))
                 return false;
 
-            string[][] aPrm = EltaZameter.sltPrmtr[m_iSlotNo - 1];
+            string[][] aPrm = Parameters.sltPrmtr[m_iSlotNo - 1];
             aPrm[(int)SLTparameter.PORTA][1] = uiConfig1.ToString();
             aPrm[(int)SLTparameter.PORTB][1] = uiConfig2.ToString();
             for (int i = 0; i < alValue.Length; i++)

@@ -14,7 +14,7 @@ public class MotorEncoderTests : IDisposable
 
     public MotorEncoderTests()
     {
-        EltaZameter.Initialize();
+        Parameters.Initialize();
         m_tPanel = new MotorEncoderParam(new GeneralDeviceParam(new ModuleDescription { ModulName = "SGD7S-OSB01A" }, new ProjectDataSet(), null));
     }
 
@@ -53,7 +53,7 @@ public class MotorEncoderTests : IDisposable
         Assert.True((bool)Call("EncodeMotorMaxSpeed", args));
         Assert.Equal(strEncoded, args[0]);
 
-        EltaZameter.Pc0062[1] = (string)args[0];
+        Parameters.Pc0062[1] = (string)args[0];
         tSpeed.Text = "";
         Assert.True((bool)Call("DecodeMotorMaxSpeed"));
         Assert.Equal(strSpeed, tSpeed.Text);
@@ -78,19 +78,19 @@ public class MotorEncoderTests : IDisposable
     [Fact]
     public void HomingPositionDifferenceNeedsARotaryApplicationAndEveryGearFactorOneInGfx()
     {
-        EltaZameter.Pc005A[1] = "1";
-        EltaZameter.Pc006B[1] = "1";
-        EltaZameter.Pc0050[1] = "0";
-        EltaZameter.Pc0050[2] = "";                 // no application text: the encoder bits tell
-        EltaZameter.Pc0068[1] = "256";              // 0x0100: rotary application, absolute multi-turn
-        EltaZameter.Pc0060[2] = "SGM7J 24-bit absolute";
-        EltaZameter.Pc0074[1] = EltaZameter.Pc0078[1] = "360";
-        EltaZameter.Pc008A[2] = "GFX";
-        EltaZameter.Pc0072[2] = EltaZameter.Pc0076[2] = "2^24*1";
-        EltaZameter.Pc0074[2] = EltaZameter.Pc0078[2] = "360*1";
+        Parameters.Pc005A[1] = "1";
+        Parameters.Pc006B[1] = "1";
+        Parameters.Pc0050[1] = "0";
+        Parameters.Pc0050[2] = "";                 // no application text: the encoder bits tell
+        Parameters.Pc0068[1] = "256";              // 0x0100: rotary application, absolute multi-turn
+        Parameters.Pc0060[2] = "SGM7J 24-bit absolute";
+        Parameters.Pc0074[1] = Parameters.Pc0078[1] = "360";
+        Parameters.Pc008A[2] = "GFX";
+        Parameters.Pc0072[2] = Parameters.Pc0076[2] = "2^24*1";
+        Parameters.Pc0074[2] = Parameters.Pc0078[2] = "360*1";
         Assert.True(MotorEncoderParam.AllowHomingPositionDifference(false));
 
-        EltaZameter.Pc0076[2] = "2^24*2";           // SIL3 input gear factor 2
+        Parameters.Pc0076[2] = "2^24*2";           // SIL3 input gear factor 2
         Assert.False(MotorEncoderParam.AllowHomingPositionDifference(false));
     }
 
@@ -114,7 +114,7 @@ public class MotorEncoderTests : IDisposable
 
         Assert.False(bAccepted);
         Assert.Equal(new[] { strMessage }, lstMessages);
-        Assert.Equal("", EltaZameter.Pc0050[2]);
+        Assert.Equal("", Parameters.Pc0050[2]);
     }
 
     [Fact]
@@ -130,8 +130,8 @@ public class MotorEncoderTests : IDisposable
             Assert.True(tForm.ApplyUserUnits());
 
             Assert.True(tForm.wasASDApplySuccessful());
-            Assert.Equal(new[] { "2097152", "360", "1" }, new[] { EltaZameter.Pc0072[1], EltaZameter.Pc0074[1], EltaZameter.Pc0076[1] });
-            Assert.Equal(new[] { "de", "g ", "  ", "  " }, new[] { EltaZameter.Pc008A[1], EltaZameter.Pc008B[1], EltaZameter.Pc008C[1], EltaZameter.Pc008D[1] });
+            Assert.Equal(new[] { "2097152", "360", "1" }, new[] { Parameters.Pc0072[1], Parameters.Pc0074[1], Parameters.Pc0076[1] });
+            Assert.Equal(new[] { "de", "g ", "  ", "  " }, new[] { Parameters.Pc008A[1], Parameters.Pc008B[1], Parameters.Pc008C[1], Parameters.Pc008D[1] });
         }
     }
 }

@@ -1,12 +1,12 @@
 using SCTL;
 using Xunit;
 
-public class EltaZameterTests
+public class ParametersTests
 {
     [Fact]
     public void ParameterNamesComeFromTheModuleDescription()
     {
-        EltaZameter.Initialize();
+        Parameters.Initialize();
         ModuleDescription desc = new ModuleDescription
         {
             ModulName = "SGD7S-OSB01A",
@@ -19,12 +19,12 @@ public class EltaZameterTests
             }
         };
 
-        EltaZameter.AssignParameterNames(desc);
+        Parameters.AssignParameterNames(desc);
 
-        Assert.Equal("Pc0050 Safety module type", EltaZameter.Pc0050[0]);
-        Assert.Equal("Pc0300 Slot 1 function", EltaZameter.sltPrmtr[0][0][0]);
-        Assert.Equal("Pc0391 Slot 2 input", EltaZameter.sltPrmtr[1][3][0]);
-        Assert.Equal("Pc07A0 Slot 10 limit", EltaZameter.sltPrmtr[9][12][0]);
-        Assert.Equal("ID not supported: 0x0051", EltaZameter.Pc0051[0]);
+        Assert.Equal("Pc0050 Safety module type", Parameters.Pc0050[0]);
+        Assert.Equal("Pc0300 Slot 1 function", Parameters.sltPrmtr[0][0][0]);
+        Assert.Equal("Pc0391 Slot 2 input", Parameters.sltPrmtr[1][3][0]);
+        Assert.Equal("Pc07A0 Slot 10 limit", Parameters.sltPrmtr[9][12][0]);
+        Assert.Equal("ID not supported: 0x0051", Parameters.Pc0051[0]);
     }
 }

@@ -10,7 +10,7 @@ public class SlotTests
     /// <summary>General device panel of a new project.</summary>
     private static GeneralDeviceParam NewDevice(string strModule, params ParameterType[] atParams)
     {
-        EltaZameter.Initialize();
+        Parameters.Initialize();
         return new GeneralDeviceParam(new ModuleDescription { ModulName = strModule, Parameters = atParams }, new ProjectDataSet(), null);
     }
 
@@ -43,7 +43,7 @@ public class SlotTests
         Find<TextBox>(tSlot, "textBoxS1").Text = "6000";
 
         Assert.True(Refused(tSlot.CheckAndCommit));
-        Assert.Equal("0", EltaZameter.sltPrmtr[1][(int)SLTparameter.PORTE][1]);
+        Assert.Equal("0", Parameters.sltPrmtr[1][(int)SLTparameter.PORTE][1]);
     }
 
     [Fact]
@@ -80,8 +80,8 @@ public class SlotTests
         GeneralDeviceParam tDevice = NewDevice("SGD7S-OSB02A");
         foreach (string[] astrParam in IOPortTemplate.GetUserInputValues())
             astrParam[1] = "0";
-        EltaZameter.Pc00C0[1] = "1";
-        EltaZameter.Pc00C1[1] = "101";
+        Parameters.Pc00C0[1] = "1";
+        Parameters.Pc00C1[1] = "101";
         IOPortTemplate tPorts = new IOPortTemplate(tDevice);
         tPorts.IOPortTemplateLoad();
         Assert.True(Refused(tPorts.CheckAndCommit));
@@ -89,6 +89,6 @@ public class SlotTests
         Find<TextBox>(tPorts, "textBoxFilterA").Text = "5";
         Find<TextBox>(tPorts, "textBoxDiscrepancyA").Text = "1001";
         Assert.True(Refused(tPorts.CheckAndCommit));
-        Assert.Equal("0", EltaZameter.Pc00C2[1]);
+        Assert.Equal("0", Parameters.Pc00C2[1]);
     }
 }

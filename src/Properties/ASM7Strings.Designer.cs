@@ -174,15 +174,15 @@ namespace ELTAZA.Properties {
             }
         }
         
-        internal static string EltaZamInitAbort {
+        internal static string ParamInitAbort {
             get {
-                return ResourceManager.GetString("EltaZamInitAbort", resourceCulture);
+                return ResourceManager.GetString("ParamInitAbort", resourceCulture);
             }
         }
         
-        internal static string EltaZamInitFailed {
+        internal static string ParamInitFailed {
             get {
-                return ResourceManager.GetString("EltaZamInitFailed", resourceCulture);
+                return ResourceManager.GetString("ParamInitFailed", resourceCulture);
             }
         }
         
