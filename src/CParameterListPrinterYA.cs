@@ -19,7 +19,7 @@ namespace ELTAZA
         protected override void printHeader(ProjectDataSet ProjectData, DGVPrinter printer)
         {
             printer.Title = string.Format(Strings.ModuleX0ProjectX1VersionX2, ProjectData.m_ModuleName, ProjectData.m_ProjectFileName, ProjectData.m_Description);
-            printer.TitleFont = new Font("Tahoma", (float)10, FontStyle.Bold, GraphicsUnit.Point);
+            printer.TitleFont = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point);
             printer.TitleSpacing = 20;
             printer.TitleAlignment = StringAlignment.Near;
             if (ProjectData.m_ParamFileName.Length > 0)

@@ -76,7 +76,7 @@ namespace ELTAZA
             byte[] serialNumberBytes = System.Text.Encoding.ASCII.GetBytes(serialNumber);
 
             // 0x1A..0x28
-            System.Array.Copy(serialNumberBytes, 0, containerBytes, positionSerialNumber, Math.Min(serialNumberBytes.Length, 15));
+            System.Array.Copy(serialNumberBytes, 0, containerBytes, positionSerialNumber, Math.Min(serialNumberBytes.Length, lengthSerialNumber));
 
             // Recalculate header CRC and store at 0x3A..0x3B
             recalculateHeaderChecksum(containerBytes);
@@ -95,7 +95,7 @@ namespace ELTAZA
             byte[] crcBytes = crc16.ComputeChecksumBytes(headerWithoutCrc);
 
             // Store at 0x3A..0x3B
-            System.Array.Copy(crcBytes, 0, containerBytes, positionCrcHeader, 2);
+            System.Array.Copy(crcBytes, 0, containerBytes, positionCrcHeader, lengthCrcHeader);
         }
 
         /// <summary>
@@ -104,12 +104,12 @@ namespace ELTAZA
         public static bool CheckPasswordInContainer(byte[] containerBytes, string password)
         {
             byte[] computed = HashPasswordTo8Byte(password);
-            if (containerBytes.Length < 58) return false;
+            if (containerBytes.Length < lengthHeader) return false;
 
             // header positions 0x32..0x39 (50..57)
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < lengthPassword; i++)
             {
-                if (containerBytes[50 + i] != computed[i]) return false;
+                if (containerBytes[positionPassword + i] != computed[i]) return false;
             }
             return true;
         }
@@ -120,9 +120,9 @@ namespace ELTAZA
         /// </summary>
         public static bool IsContainerProtectedByPassword(byte[] containerBytes)
         {
-            if (containerBytes.Length < 58) return false;
+            if (containerBytes.Length < lengthHeader) return false;
             // nonzero password bytes at 0x32..0x39
-            for (uint i = positionPassword; i < 58; i++)
+            for (uint i = positionPassword; i < positionCrcHeader; i++)
             {
                 if (containerBytes[i] != 0) return true;
             }
@@ -194,7 +194,7 @@ namespace ELTAZA
         public static string RemovePasswordFromSerialNumber(string serialNumber)
         {
             byte[] bytes = System.Text.Encoding.ASCII.GetBytes(serialNumber);
-            return System.Text.Encoding.ASCII.GetString(bytes, 0, Math.Min(bytes.Length, 15));
+            return System.Text.Encoding.ASCII.GetString(bytes, 0, Math.Min(bytes.Length, lengthSerialNumber));
         }
 
         public static string MergePasswordToSerialNumber(byte[] containerBytes, string serialNumber)
@@ -202,9 +202,9 @@ namespace ELTAZA
             if (!IsContainerProtectedByPassword(containerBytes)) return serialNumber;
 
             byte[] serialNumberFakeBytes = System.Text.Encoding.ASCII.GetBytes(serialNumber);
-            byte[] serialNumberBytes = new byte[15 + 8 + 9];
-            System.Array.Copy(serialNumberFakeBytes, 0, serialNumberBytes, 0, Math.Min(15, serialNumberFakeBytes.Length));
-            System.Array.Copy(containerBytes, positionPassword, serialNumberBytes, 15 + 9, 8);
+            byte[] serialNumberBytes = new byte[lengthSerialNumber + lengthPassword + 9];
+            System.Array.Copy(serialNumberFakeBytes, 0, serialNumberBytes, 0, Math.Min(lengthSerialNumber, serialNumberFakeBytes.Length));
+            System.Array.Copy(containerBytes, positionPassword, serialNumberBytes, lengthSerialNumber + 9, lengthPassword);
 
             // one character per byte (Latin-1): ASCII would turn hash bytes above 127 into '?'
             return System.Text.Encoding.GetEncoding(28591).GetString(serialNumberBytes);
@@ -215,7 +215,7 @@ namespace ELTAZA
         /// </summary>
         public static bool IsReceivedContainerEmpty(byte[] bytesReceived)
         {
-            if (bytesReceived.Length < 60) return true;
+            if (bytesReceived.Length < lengthHeader + lengthCrcHeader) return true;
             for (uint i = lengthHeader + lengthCrcHeader; i < bytesReceived.Length; i++)
             {
                 if (bytesReceived[i] != 0) return false;

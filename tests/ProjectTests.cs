@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using SCTL;
 using Xunit;
 
-/// <summary>Module selection and the project jobs, through the main window's handlers.</summary>
+/// <summary>Module selection and the project commands, through the main window's handlers.</summary>
 public class ProjectTests
 {
     /// <summary>The main window with module <paramref name="iModule"/> of the device checked in the tree.</summary>
